@@ -6,10 +6,10 @@ using UnityEngine;
 		
 			public virtual void OnMouseUp ()
 			{
-				GameObject.Find( "HealthControl" ).GetComponent<HealthControl>().LIVES++;
-				GameObject.Find( "combo" ).GetComponent<count>().X3Bool = true;
-				GameObject.Find( "combo" ).GetComponent<count>().X6Bool = true;
-				GameObject.Find( "combo" ).GetComponent<count>().ComboX = GameObject.Find( "combo" ).GetComponent<count>().ComboX - 6;
+				HealthControl.LIVES++;
+				combo.X3Bool = true;
+				combo.X6Bool = true;
+				combo.ComboX = combo.ComboX - 6;
 			}
 			
 			public virtual void Main ()

@@ -6,12 +6,12 @@ using UnityEngine;
 		
 			public virtual void OnMouseUp ()
 			{
-				GameObject.Find( "HealthControl" ).GetComponent<HealthControl>().LIVES++;
-				GameObject.Find( "combo" ).GetComponent<count>().X3Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X6Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X9Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().ComboX = GameObject.Find( "combo" ).GetComponent<count>().ComboX - 6;
-				GameObject.Find( "combo" ).GetComponent<count>().x9Lbonus = true;
+				HealthControl.LIVES++;
+				combo.X3Bool = false;
+				combo.X6Bool = false;
+				combo.X9Bool = false;
+				combo.ComboX = combo.ComboX - 6;
+				combo.x9Lbonus = true;
 			}
 			
 			public virtual void Main ()

@@ -6,9 +6,9 @@ using UnityEngine;
 		
 			public virtual void OnMouseUp ()
 			{
-				GameObject.Find( "Angel" ).GetComponent<Angel>().Defense++;
-				GameObject.Find( "combo" ).GetComponent<count>().X3Bool = true;
-				GameObject.Find( "combo" ).GetComponent<count>().ComboX = GameObject.Find( "combo" ).GetComponent<count>().ComboX - 3;
+				Angel.Defense++;
+				combo.X3Bool = true;
+				combo.ComboX = combo.ComboX - 3;
 			}
 			
 			public virtual void Main ()

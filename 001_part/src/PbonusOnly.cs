@@ -6,11 +6,11 @@ using UnityEngine;
 		
 			public virtual void OnMouseUp ()
 			{
-				GameObject.Find( "Angel" ).GetComponent<Angel>().Defense++;
-				GameObject.Find( "combo" ).GetComponent<count>().X3Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X6Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X9Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().PbonusOnly = true;
+				Angel.Defense++;
+				combo.X3Bool = false;
+				combo.X6Bool = false;
+				combo.X9Bool = false;
+				combo.PbonusOnly = true;
 			}
 			
 			public virtual void Main ()

@@ -6,12 +6,12 @@ using UnityEngine;
 		
 			public virtual void OnMouseUp ()
 			{
-				GameObject.Find( "Angel" ).GetComponent<Angel>().Defense++;
-				GameObject.Find( "combo" ).GetComponent<count>().X3Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X6Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X9Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().ComboX = GameObject.Find( "combo" ).GetComponent<count>().ComboX - 3;
-				GameObject.Find( "combo" ).GetComponent<count>().x6Pbonus = true;
+				Angel.Defense++;
+				combo.X3Bool = false;
+				combo.X6Bool = false;
+				combo.X9Bool = false;
+				combo.ComboX = combo.ComboX - 3;
+				combo.x6Pbonus = true;
 			}
 			
 			public virtual void Main ()

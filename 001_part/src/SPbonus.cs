@@ -9,10 +9,10 @@ using UnityEngine;
 			public virtual void OnMouseUp ()
 			{
 				this.SuperPepperObject.SetActive( true );
-				GameObject.Find( "combo" ).GetComponent<count>().X9Bool = true;
-				GameObject.Find( "combo" ).GetComponent<count>().X3Bool = true;
-				GameObject.Find( "combo" ).GetComponent<count>().X6Bool = true;
-				GameObject.Find( "combo" ).GetComponent<count>().ComboX = GameObject.Find( "combo" ).GetComponent<count>().ComboX - 9;
+				combo.X9Bool = true;
+				combo.X3Bool = true;
+				combo.X6Bool = true;
+				combo.ComboX = combo.ComboX - 9;
 			}
 			
 			public virtual void Main ()

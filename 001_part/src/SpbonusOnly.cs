@@ -9,10 +9,10 @@ using UnityEngine;
 			public virtual void OnMouseUp ()
 			{
 				this.SuperPepperObject.SetActive( true );
-				GameObject.Find( "combo" ).GetComponent<count>().X3Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X6Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().X9Bool = false;
-				GameObject.Find( "combo" ).GetComponent<count>().SPbonusOnly = true;
+				combo.X3Bool = false;
+				combo.X6Bool = false;
+				combo.X9Bool = false;
+				combo.SPbonusOnly = true;
 			}
 			
 			public virtual void Main ()

@@ -9,12 +9,15 @@ public class audiooo : MonoBehaviour
     static public bool ACvol;
     [System.NonSerialized]
     static public bool ACvolup;
+    [System.NonSerialized]
+    static public bool MuteRequested;
 
     public void Start()
     {
         DisableAudioRequested = false;
         ACvol = false;
         ACvolup = false;
+        MuteRequested = false;
     }
 
     public void Update()
@@ -34,6 +37,11 @@ public class audiooo : MonoBehaviour
         {
             audio.volume = audio.volume + 0.1f;
             ACvolup = false;
+        }
+        if (MuteRequested == q)
+        {
+            audio.mute = true;
+            MuteRequested = false;
         }
 
     }

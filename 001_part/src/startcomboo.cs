@@ -6,7 +6,7 @@ using UnityEngine;
 		
 			public virtual void Start ()
 			{
-				GameObject.Find( "combo" ).GetComponent<count>().ComboX = 0;
+				combo.ComboX = 0;
 			}
 			
 			public virtual void Main ()

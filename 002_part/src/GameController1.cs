@@ -84,7 +84,7 @@ public static bool res = true;
 		scene.SetActive(false);
 		IncreaseTime=false;
 		yield return new WaitForSeconds (2);
-		audiooo.ACC = true;
+		audiooo.MuteRequested = true;
 		Control.SetActive(false);
 		Complete.SetActive(true);
 		Combojp.SetActive(false);

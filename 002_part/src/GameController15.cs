@@ -94,7 +94,7 @@ public void AddScore(float newScoreValue)
 		IncreaseTime=false;
 		scene.SetActive(false);
 		yield return new WaitForSeconds (2);
-		audiooo.ACC = true;
+		audiooo.MuteRequested = true;
 		Control.SetActive(false);
 		Complete.SetActive(true);
 Combojp.SetActive(false);

@@ -85,7 +85,7 @@ public class GameController5 : MonoBehaviour
         IncreaseTime = false;
         scene.SetActive(false);
         yield return new WaitForSeconds(2f);
-        audiooo.ACC = true;
+        audiooo.MuteRequested = true;
         Control.SetActive(false);
         Complete.SetActive(true);
         Combojp.SetActive(false);

@@ -1,0 +1,68 @@
+/*
+ * Test helpers: each test starts from an empty scene on the engine stand-in, with the engine's
+ * state (time, input, prefs) fresh; the engine is one static loop, so tests run one at a time.
+ */
+using System;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class SceneTest : IDisposable
+{
+	protected SceneTest() { Host.Reset(); }
+
+	public void Dispose() { Host.Reset(); }
+
+	// An object in the scene, optionally tagged and placed.
+	protected static GameObject Make(string name, string tag = "Untagged", float x = 0f, float y = 0f)
+	{
+		GameObject go = new GameObject(name) { tag = tag };
+		go.transform.position = new Vector3(x, y, 0f);
+		return go;
+	}
+
+	// An object that a scene file would hold inactive until a script shows it.
+	protected static GameObject Hidden(string name)
+	{
+		GameObject go = new GameObject(name);
+		go.SetActive(false);
+		return go;
+	}
+
+	protected static TextMesh Text(string name)
+	{
+		return new GameObject(name).AddComponent<TextMesh>();
+	}
+
+	protected static void NoErrors()
+	{
+		Assert.Empty(Host.Errors);
+	}
+}
+
+public static class SceneFill
+{
+	// Fills a script's empty public fields as its scene file would: each GameObject field with a
+	// hidden object named after the field, each component field with an object holding one.
+	public static T Fill<T>(this T script) where T : Component
+	{
+		foreach (var field in script.GetType().GetFields())
+		{
+			if (field.IsStatic || field.GetValue(script) is UnityEngine.Object o && o != null) continue;
+			if (field.FieldType == typeof(GameObject))
+			{
+				GameObject go = new GameObject(field.Name);
+				go.SetActive(false);
+				field.SetValue(script, go);
+			}
+			else if (typeof(Component).IsAssignableFrom(field.FieldType) && field.FieldType != typeof(Transform))
+			{
+				GameObject go = new GameObject(field.Name);
+				var add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(field.FieldType);
+				field.SetValue(script, add.Invoke(go, null));
+			}
+		}
+		return script;
+	}
+}

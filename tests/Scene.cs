@@ -45,7 +45,8 @@ public static class SceneFill
 {
 	// Fills a script's empty public fields as its scene file would: each GameObject field with a
 	// hidden object named after the field, each component field with an object holding one.
-	public static T Fill<T>(this T script) where T : Component
+	// Each filled object also gets a component of each of the given types.
+	public static T Fill<T>(this T script, params System.Type[] parts) where T : Component
 	{
 		foreach (var field in script.GetType().GetFields())
 		{
@@ -54,6 +55,7 @@ public static class SceneFill
 			{
 				GameObject go = new GameObject(field.Name);
 				go.SetActive(false);
+				foreach (System.Type part in parts) typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(part).Invoke(go, null);
 				field.SetValue(script, go);
 			}
 			else if (typeof(Component).IsAssignableFrom(field.FieldType) && field.FieldType != typeof(Transform))

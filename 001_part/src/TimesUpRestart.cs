@@ -16,6 +16,11 @@ public class TimesUpRestart : MonoBehaviour {
 	[System.NonSerialized]
 	public static bool IncreaseTime=true;
 	
+	void Start()
+	{
+		IncreaseTime=true;
+	}
+
 	void Update()
 	{
 //Time

@@ -186,8 +186,8 @@ public class GameController : MonoBehaviour {
 
 		yield return new WaitForSeconds (1);
 
-		// Each test adds a star: over 15 s left, score over 35, over 25 s left. For example, 18 s
-		// left and score 40 give 2.
+		// Each test adds a star: over 15 s left, score over 35, under 25 s left. For example, 18 s
+		// left and score 40 give 3.
 		if (Seconds > 15) {
 
 			Star = Star +1;
@@ -200,7 +200,7 @@ public class GameController : MonoBehaviour {
 
 				}
 
-		if (Seconds > 25) {
+		if (Seconds < 25) {
 			
 			Star = Star + 1;
 			

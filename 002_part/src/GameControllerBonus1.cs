@@ -29,6 +29,7 @@ public class GameControllerBonus1 : MonoBehaviour
     void Start()
     {
         acbe = false;
+        IncreaseTime = true;
         // score is assigned only here, so the shown value stays at what was loaded.
         score = PlayerPrefs.GetFloat("Player Score");
     }

@@ -1,5 +1,5 @@
 /*
- * On destroy, gives both shooting scripts their shot back. An active object named "FireLazer" must
+ * On destroy, gives the shooting scripts their shot back. An active object named "FireLazer" must
  * exist, because GameObject.Find returns null otherwise.
  */
 using UnityEngine;
@@ -10,6 +10,7 @@ public class PepperScripts : MonoBehaviour {
 		GameObject Tacoobj = GameObject.Find ("TacoObject");
 		GameObject Firelazerr = GameObject.Find ("FireLazer");
 		PlayerScripts.readynow = true;
+		Firelazer.readynow = true;
 		Firelazerr.collider.enabled= true;
 				firelazers.readynow = true;
 	}

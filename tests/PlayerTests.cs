@@ -223,4 +223,305 @@ public class PlayerTests : SceneTest
 		Assert.Equal(2f, GameObject.Find("kk(Clone)").transform.position.y);
 		Assert.False(pepper.SuperPepperObject.activeSelf);
 	}
+
+	[Fact]
+	public void PickupsChangeSpeedWithinItsBoundsAndSwapTheShot()
+	{
+		Taco taco = Make("Taco").AddComponent<Taco>().Fill();
+		Host.Frame();
+		Assert.Equal(10, Taco.maxSpeed);
+		Assert.True(taco.FireObject.activeSelf && !taco.DSObject.activeSelf);
+		for (int i = 0; i < 3; i++) { Host.Collide(taco.gameObject, Make("up", "SpeedUp")); Host.Frame(); }
+		Assert.Equal(12, Taco.maxSpeed);
+		for (int i = 0; i < 4; i++) { Host.Collide(taco.gameObject, Make("down", "SpeedDown")); Host.Frame(); }
+		Assert.Equal(8, Taco.maxSpeed);
+		Host.Collide(taco.gameObject, Make("ds", "DoubleShot"));
+		Host.Collide(taco.gameObject, Make("sp", "SP"));
+		Assert.True(taco.DSObject.activeSelf && !taco.FireObject.activeSelf && taco.SuperPepperObject.activeSelf);
+	}
+
+	[Fact]
+	public void DoubleShotLastsTwentyFiveSeconds()
+	{
+		shotdelay delay = Make("Taco").AddComponent<shotdelay>().Fill();
+		delay.FireObject.SetActive(true);
+		Host.Frame();
+		Host.Collide(delay.gameObject, Make("ds", "DoubleShot"));
+		Host.Run(24.9f);
+		Assert.True(delay.DSObject.activeSelf && !delay.FireObject.activeSelf);
+		Host.Run(0.2f);
+		Assert.True(!delay.DSObject.activeSelf && delay.FireObject.activeSelf);
+	}
+
+	[Fact]
+	public void GravityPickupTurnsGravityForTenSeconds()
+	{
+		grbonu bonus = Make("Taco").AddComponent<grbonu>().Fill(typeof(Renderer));
+		GravityZone zone = bonus.gameObject.AddComponent<GravityZone>().Fill();
+		Host.Frame();
+		Host.Collide(bonus.gameObject, Make("g", "Gravity"));
+		Assert.Equal(15f, Physics.gravity.y);
+		Assert.Equal(0.45f, bonus.Lives1.renderer.material.color.a);
+		Assert.Equal("ground2", zone.UpEdge.tag);
+		Assert.Equal("Untagged", zone.Plat1.tag);
+		Host.Run(10.1f);
+		Assert.Equal(-15f, Physics.gravity.y);
+		Assert.Equal(0.99f, bonus.Timer.renderer.material.color.a);
+		Assert.Equal("ground", zone.Plat4.tag);
+		Assert.Equal("Untagged", zone.Platdown4.tag);
+	}
+
+	[Fact]
+	public void LifeAndShieldPickupsCountAndAlert()
+	{
+		HealthControl.LIVES = 2;
+		Angel.Defense = 1;
+		GameObject taco = Make("Taco");
+		taco.AddComponent<life>();
+		GameObject box = Make("Box");
+		box.AddComponent<lifebonus>();
+		box.AddComponent<protection2>();
+		GameObject alert = Make("Alert");
+		alert.AddComponent<AudioSource>().enabled = false;
+		alert.AddComponent<BoxAlert>();
+		Host.Frame();
+		Host.Collide(taco, Make("heart", "Life"));
+		Host.Collide(box, taco);
+		Assert.Equal(4, HealthControl.LIVES);
+		Assert.Equal(2, Angel.Defense);
+		Host.Frame();
+		Assert.True(alert.audio.enabled);
+		Host.Run(0.4f);
+		Assert.False(alert.audio.enabled || BoxAlert.AlertRequested);
+		Make("Extra").AddComponent<lifes>();
+		Make("Extra2").AddComponent<lifes2>();
+		Host.Frame();
+		Assert.Equal(7, HealthControl.LIVES);
+	}
+
+	[Fact]
+	public void BoxesDropTheirItems()
+	{
+		Yellow yellow = Make("Yellow").AddComponent<Yellow>();
+		yellow.item1 = Host.Prefab("item");
+		Host.Collide(yellow.gameObject, Make("Ball", "Ball"));
+		Assert.Null(GameObject.Find("item(Clone)"));
+		Host.Collide(yellow.gameObject, Make("Taco"));
+		Assert.Equal(new Vector3(2f, 7f, 0f), GameObject.Find("item(Clone)").transform.position);
+
+		GameObject chest = Make("Chest");
+		chest.AddComponent<Renderer>();
+		chest.AddComponent<Collider>();
+		cuvall luck = chest.AddComponent<cuvall>().Fill();
+		luck.prefab = luck.prefab2 = luck.prefab3 = luck.prefab4 = Host.Prefab("gift");
+		Host.Frame();
+		chest.SendMessage("OnMouseUp");
+		Assert.NotNull(GameObject.Find("gift(Clone)"));
+		Assert.False(chest.renderer.enabled || chest.collider.enabled || luck.luck.activeSelf);
+		Assert.True(luck.luck2.activeSelf);
+	}
+
+	// The player with Angel's shield, its parts filled as the level scene holds them.
+	static Angel Shield()
+	{
+		GameObject taco = Make("Taco", "Player");
+		taco.AddComponent<Animator>();
+		taco.AddComponent<AudioSource>().enabled = false;
+		return taco.AddComponent<Angel>().Fill(typeof(Collider), typeof(Renderer));
+	}
+
+	[Fact]
+	public void ShieldTiersRetagThePlayerAndBallHitsWearThemDown()
+	{
+		HealthControl.LIVES = 2;
+		Angel angel = Shield();
+		Host.Frame();
+		Assert.Equal(1, Angel.Defense);
+		Angel.Defense = 3;
+		Host.Frame();
+		Assert.Equal("Bomb", angel.tag);
+		Assert.True(angel.yellow.activeSelf && angel.green.activeSelf);
+		Host.Collide(angel.gameObject, Make("Ball", "Ball"));
+		Host.Frame();
+		Assert.Equal(2, Angel.Defense);
+		Assert.True(angel.yellow.activeSelf && !angel.green.activeSelf);
+		Assert.Equal(15, angel.gameObject.layer);
+		Assert.False(angel.fire.collider.enabled);
+		Host.Run(2.1f);
+		Assert.True(angel.fire.collider.enabled);
+		Assert.Equal(16, angel.gameObject.layer);
+		Make("Bouncer").AddComponent<BallDead>();
+		Host.Collide(GameObject.Find("Bouncer"), angel.gameObject);
+		Host.Frame();
+		Assert.Equal("Player", angel.tag);
+		Assert.Equal(2, HealthControl.LIVES);
+	}
+
+	[Fact]
+	public void LastShieldHitCostsOneLifeAndRunsTheDeath()
+	{
+		HealthControl.LIVES = 2;
+		Angel angel = Shield();
+		angel.Restart.SetActive(false);
+		Host.Frame();
+		Host.Collide(angel.gameObject, Make("Ball", "Ball"));
+		Host.Run(1f);
+		Assert.Equal(0, Angel.Defense);
+		Assert.Equal(1, HealthControl.LIVES);
+		Assert.True(Angel.ACAC && angel.audio.enabled);
+		Assert.False(angel.contleft.collider.enabled || angel.pause.collider.enabled);
+		Assert.Contains("depdead", angel.GetComponent<Animator>().triggers);
+		Host.Run(4f);
+		Assert.True(angel.Restart.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+	}
+
+	[Fact]
+	public void SecondShieldKindCountsItsOwnTiers()
+	{
+		GameObject taco = Make("Taco", "Player");
+		taco.AddComponent<Animator>();
+		Angelee angel = taco.AddComponent<Angelee>().Fill(typeof(Collider), typeof(Renderer));
+		Host.Frame();
+		Angelee.AngelState = 3;
+		Host.Frame();
+		Host.Frame();
+		Assert.Equal(2, Angelee.AngelState);
+		Assert.Equal("Bomb", taco.tag);
+		Host.Collide(taco, Make("Ball", "Ball"));
+		Host.Collide(taco, Make("Ball", "Ball"));
+		Host.Collide(taco, Make("Ball", "Ball"));
+		Host.Frame();
+		Host.Frame();
+		Assert.Equal(0, Angelee.AngelState);
+		Assert.Equal("Player", taco.tag);
+		Assert.False(angel.fire.collider.enabled);
+
+		WeakHoverFlash flash = Make("Weak").AddComponent<WeakHoverFlash>().Fill(typeof(Renderer));
+		flash.gameObject.SendMessage("OnMouseEnter");
+		Assert.Equal(0.99f, flash.weaky.renderer.material.color.a);
+		Host.Run(0.35f);
+		Assert.Equal(0.1f, flash.weaky.renderer.material.color.a);
+		flash.gameObject.SendMessage("OnMouseExit");
+		Assert.Equal(0.99f, flash.weaky.renderer.material.color.r);
+	}
+
+	[Fact]
+	public void HeartsFollowTheLivesAndNoneLeftIsGameOver()
+	{
+		PlayerPrefs.SetFloat("GameOver", 120f);
+		HealthControl.LIVES = 3;
+		HealthControl health = Make("HealthControl").AddComponent<HealthControl>().Fill(typeof(Renderer), typeof(Collider));
+		Host.Frame();
+		Assert.True(health.health3.activeSelf && !health.health2.activeSelf);
+		Assert.Equal(0.99f, health.health0.renderer.material.color.a);
+		Host.Run(4.3f);
+		Assert.Equal(0.1f, health.health0.renderer.material.color.a);
+		HealthControl.lifeweak = true;
+		HealthControl.LIVES = 9;
+		Host.Frame();
+		Host.Frame();
+		Assert.Equal(8, HealthControl.LIVES);
+		Assert.True(health.health8.activeSelf && !health.health3.activeSelf);
+		Assert.Equal(0.99f, health.health5.renderer.material.color.a);
+		Assert.False(HealthControl.lifeweak);
+		HealthControl.LIVES = -1;
+		Host.Frame();
+		Host.Frame();
+		Assert.True(health.health0.activeSelf && !health.health8.activeSelf && !health.fire.collider.enabled);
+		Assert.True(Angel.Deads);
+		Assert.Equal(0, Angel.Defense);
+		Host.Run(4.1f);
+		Assert.True(health.GameOver.activeSelf && health.Spepper.activeSelf);
+		Assert.Equal("Score : 120", health.gameoverTextt.text);
+		Assert.Equal(0f, Time.timeScale);
+	}
+
+	[Fact]
+	public void HitsThatEndTheRunShowTheirPanels()
+	{
+		HealthControl.LIVES = 2;
+		HealthControl2 hit = Make("Taco").AddComponent<HealthControl2>().Fill();
+		Host.Frame();
+		Host.Collide(hit.gameObject, Make("Ball", "Ball"));
+		Host.Frame();
+		Assert.Equal(1, HealthControl.LIVES);
+		Assert.True(hit.Restart.activeSelf && hit.fix.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+
+		Host.Reset();
+		PlayerPrefs.SetFloat("GameOver", 60f);
+		GameObject taco = Make("Taco");
+		taco.AddComponent<Animator>();
+		Gameoverlvl1 over = taco.AddComponent<Gameoverlvl1>().Fill(typeof(Collider));
+		over.fire.SetActive(true);
+		Host.Frame();
+		Host.Collide(taco, Make("Ball", "Ball"));
+		Assert.False(TimesUpRestart.IncreaseTime || over.fire.activeSelf || over.contleft.collider.enabled);
+		Assert.True(over.firefake.activeSelf && over.Spepperfix.activeSelf);
+		Host.Run(3.1f);
+		Assert.True(over.GameOver.activeSelf);
+		Assert.Equal("Score : 60", over.gameoverTextt.text);
+
+		Host.Reset();
+		taktak tak = Make("Taco").AddComponent<taktak>().Fill(typeof(GUITexture), typeof(GUIText));
+		tak.Fix.guiTexture.enabled = false;
+		Host.Collide(tak.gameObject, Make("Ball", "Ball"));
+		Assert.True(tak.Fix.guiTexture.enabled && tak.GameOver.guiText.enabled);
+		Assert.Equal(0f, Time.timeScale);
+	}
+
+	[Fact]
+	public void LivesButtonsAndOtherCountersSetTheLives()
+	{
+		HPcontrol.LIVES = 1;
+		HPcontrol hp = Make("HP").AddComponent<HPcontrol>().Fill();
+		Host.Frame();
+		Assert.True(hp.health1.activeSelf && !hp.GameOver.activeSelf);
+		HPcontrol.LIVES = 0;
+		Host.Frame();
+		Assert.True(hp.health0.activeSelf && hp.GameOver.activeSelf && hp.BackMenu.activeSelf && !hp.health1.activeSelf);
+		Onmouseuplives restore = Make("Lives").AddComponent<Onmouseuplives>().Fill(typeof(Renderer));
+		restore.Lives3.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.1f);
+		restore.gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(0.99f, restore.Lives3.renderer.material.color.a);
+		Make("Fun").AddComponent<healthcontrolfun>();
+		Host.Frame();
+		Assert.Equal(1, HealthControl.LIVES);
+		Make("Reset").AddComponent<livesreset>().gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(0, HealthControl.LIVES);
+		GameObject weak = Make("Weak", "Untagged", 0f, 0f);
+		weak.AddComponent<Renderer>();
+		weak.AddComponent<lifeweak>();
+		GameObject ball = Make("Ball", "Ball", 5f, 0f);
+		ball.transform.position = new Vector3(5f, 0f, 2f);
+		ball.AddComponent<Collider>();
+		Host.Frame();
+		Assert.Equal(1f, weak.renderer.material.color.a);
+		ball.transform.position = new Vector3(0f, 0f, 2f);
+		Host.Frame();
+		Assert.Equal(0.25f, weak.renderer.material.color.a);
+	}
+
+	[Fact]
+	public void SuperHealthIsEarnedSpentShownAndLocked()
+	{
+		Make("Up").AddComponent<superhealthup>();
+		Make("Up2").AddComponent<superhealthup2>();
+		Host.Frame();
+		Assert.Equal(3f, PlayerPrefs.GetFloat("SH"));
+		TextMesh shown = Make("Shown").AddComponent<superhealth>().Fill().SHText;
+		GameObject health = Make("Health");
+		health.AddComponent<Collider>();
+		health.AddComponent<superhealthdec>();
+		Make("Lock").AddComponent<superhealths>().HealthObject = health;
+		Host.Frame();
+		Assert.Equal("(3)", shown.text);
+		for (int i = 0; i < 2; i++) { health.SendMessage("OnMouseUp"); Host.Frame(); }
+		Assert.True(health.collider.enabled);
+		health.SendMessage("OnMouseUp");
+		Host.Frame();
+		Assert.Equal(0f, PlayerPrefs.GetFloat("SH"));
+		Assert.False(health.collider.enabled);
+	}
 }

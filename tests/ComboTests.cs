@@ -1,0 +1,225 @@
+/*
+ * Jobs 17-19: the combo counter and its multiplier, spending the multiplier, and the combo panel.
+ */
+using UnityEngine;
+using Xunit;
+
+public class ComboTests : SceneTest
+{
+	static combo Counter()
+	{
+		GameObject go = Make("combo");
+		go.AddComponent<Animator>();
+		return go.AddComponent<combo>().Fill(typeof(Collider), typeof(Renderer));
+	}
+
+	// Hits a ball with the pepper the given number of times, a frame apart.
+	static void Hits(GameObject pepper, int count)
+	{
+		GameObject ball = Make("Ball", "Ball");
+		for (int i = 0; i < count; i++)
+		{
+			Host.Collide(pepper, ball);
+			Host.Frame();
+		}
+	}
+
+	[Fact]
+	public void PepperHitsInsideTheWindowBuildTheComboAndItsMultiplier()
+	{
+		combo counter = Counter();
+		GameObject pepper = Make("rocket", "Bomb");
+		pepper.AddComponent<PepperCombo>();
+		Host.Frame();
+		Hits(pepper, 3);
+		Assert.Equal(3, combo.Combo);
+		Assert.Equal(3, combo.ComboX);
+		Assert.True(counter.Combo3Object.activeSelf && counter.Combo0Object.activeSelf);
+		Hits(pepper, 3);
+		Assert.Equal(6, combo.ComboX);
+		Assert.True(counter.Combo6Object.activeSelf && !counter.Combo3Object.activeSelf);
+		Hits(pepper, 3);
+		Assert.Equal(9, combo.ComboX);
+		Assert.True(counter.Combo9Object.activeSelf && !counter.Combo6Object.activeSelf);
+		Hits(pepper, 3);
+		Assert.Equal(10, combo.Combo);
+		Assert.Equal(new[] { "Combo2", "Combo3", "Combo4", "Combo5", "Combo6", "Combo7", "Combo8", "Combo9", "Combo10" }, counter.GetComponent<Animator>().triggers);
+		Host.Run(1.3f);
+		Assert.Equal(0, combo.Combo);
+		Hits(pepper, 3);
+		Assert.Equal(9, combo.ComboX);
+	}
+
+	[Fact]
+	public void EachMultiplierIsGivenOnceUntilItIsSpent()
+	{
+		Counter();
+		GameObject pepper = Make("rocket", "Bomb");
+		pepper.AddComponent<PepperCombo>();
+		Host.Frame();
+		Hits(pepper, 3);
+		Host.Run(1.5f);
+		Hits(pepper, 3);
+		Assert.Equal(3, combo.ComboX);
+		Make("Lwl1").AddComponent<Lwl1Combo>().gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(0, combo.ComboX);
+		Host.Run(1.5f);
+		Hits(pepper, 3);
+		Assert.Equal(3, combo.ComboX);
+		Make("Start").AddComponent<startcomboo>();
+		Host.Frame();
+		Assert.Equal(0, combo.ComboX);
+	}
+
+	[Fact]
+	public void ComboEndsTwoSecondsAfterTheLastBall()
+	{
+		Counter();
+		GameObject ball = Make("Ball", "Ball");
+		Make("End").AddComponent<Comboend>();
+		Host.Frame();
+		combo.ComboX = 6;
+		combo.Combo = 2;
+		Object.Destroy(ball);
+		Host.Run(1.9f);
+		Assert.Equal(6, combo.ComboX);
+		Host.Run(0.2f);
+		Assert.Equal(0, combo.ComboX);
+	}
+
+	[Fact]
+	public void SpendingTheMultiplierGivesItsRewardAndLocksTheCombo()
+	{
+		combo counter = Counter();
+		Host.Frame();
+		Angel.Defense = 1;
+		HealthControl.LIVES = 2;
+		combo.ComboX = 9;
+		combo.X3Bool = combo.X6Bool = combo.X9Bool = false;
+		Make("Pbonus").AddComponent<Pbonus>().gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(2, Angel.Defense);
+		Assert.Equal(6, combo.ComboX);
+		Assert.True(combo.X3Bool);
+		Make("Lbonus").AddComponent<Lbonus>().gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(3, HealthControl.LIVES);
+		Assert.Equal(0, combo.ComboX);
+		combo.ComboX = 9;
+		SPbonus super = Make("SPbonus").AddComponent<SPbonus>().Fill();
+		super.gameObject.SendMessage("OnMouseUp");
+		Assert.True(super.SuperPepperObject.activeSelf);
+		Assert.Equal(0, combo.ComboX);
+
+		combo.ComboX = 9;
+		combo.Combo = 4;
+		Make("PbonusOnly").AddComponent<PbonusOnly>().gameObject.SendMessage("OnMouseUp");
+		Host.Frame();
+		Assert.Equal(3, Angel.Defense);
+		Assert.Equal(0, combo.ComboX);
+		Assert.Equal(0, combo.Combo);
+		Assert.False(combo.X3Bool || combo.X9Bool);
+		Host.Run(10.1f);
+		Assert.True(combo.X3Bool && combo.X6Bool && combo.X9Bool);
+		Assert.False(combo.PbonusOnly);
+
+		combo.ComboX = 9;
+		Make("X9").AddComponent<LbonusX9Pickup>().gameObject.SendMessage("OnMouseUp");
+		Host.Frame();
+		Assert.Equal(4, HealthControl.LIVES);
+		Assert.Equal(3, combo.ComboX);
+		Assert.False(counter.Pro3Object.collider.enabled);
+		Assert.Equal(0.45f, counter.Pro3Object.renderer.material.color.a);
+		Host.Run(15.1f);
+		Assert.True(counter.Pro3Object.collider.enabled);
+		Assert.False(combo.X3Bool || combo.x9Lbonus);
+		Assert.True(combo.X6Bool && combo.X9Bool);
+
+		combo.ComboX = 9;
+		Make("X9P").AddComponent<PbonusX9Pickup>().gameObject.SendMessage("OnMouseUp");
+		Host.Frame();
+		Assert.Equal(6, combo.ComboX);
+		Assert.False(counter.x6Life.collider.enabled || counter.Pro6Object.collider.enabled);
+		Host.Run(10.1f);
+		Assert.True(counter.x6Life.collider.enabled);
+		Assert.False(combo.X6Bool);
+		SpbonusOnly only = Make("SpOnly").AddComponent<SpbonusOnly>().Fill();
+		only.gameObject.SendMessage("OnMouseUp");
+		Assert.True(combo.SPbonusOnly && only.SuperPepperObject.activeSelf);
+		spreset reset = Make("Reset").AddComponent<spreset>().Fill();
+		reset.spfix.SetActive(true);
+		reset.gameObject.SendMessage("OnMouseUp");
+		Assert.False(reset.spfix.activeSelf);
+	}
+
+	[Fact]
+	public void FunModeCountsAndSpendsOnItsOwnCounter()
+	{
+		GameObject go = Make("combofun");
+		go.AddComponent<Animator>();
+		combofun counter = go.AddComponent<combofun>().Fill(typeof(Collider), typeof(Renderer));
+		GameObject pepper = Make("rocket", "Bomb");
+		pepper.AddComponent<peppercombofun>();
+		Host.Frame();
+		Hits(pepper, 6);
+		Assert.Equal(6, combofun.ComboX);
+		Assert.True(counter.Multiplier6Object.activeSelf);
+		Angel.Defense = 1;
+		Make("X6").AddComponent<X6pbonusfun>().gameObject.SendMessage("OnMouseUp");
+		Host.Frame();
+		Assert.Equal(2, Angel.Defense);
+		Assert.Equal(3, combofun.ComboX);
+		Assert.False(counter.X3ProPlatform.collider.enabled);
+		Host.Run(10.1f);
+		Assert.True(counter.X3ProPlatform.collider.enabled);
+		Assert.False(combofun.x6Pbonus);
+		combofun.ComboX = 9;
+		Make("X9L").AddComponent<x9lbonusfun>().gameObject.SendMessage("OnMouseUp");
+		Make("Ponly").AddComponent<pbonusonlyfun>().gameObject.SendMessage("OnMouseUp");
+		Host.Frame();
+		Assert.Equal(3, Angel.Defense);
+		Assert.Equal(0, combofun.ComboX);
+		Assert.True(combofun.PbonusOnly && combofun.x9Lbonus);
+		sponlybonusfun super = Make("SPonly").AddComponent<sponlybonusfun>().Fill();
+		super.gameObject.SendMessage("OnMouseUp");
+		Assert.True(super.SuperPepperObject.activeSelf && combofun.SPbonusOnly);
+		Host.Run(25.1f);
+		Assert.False(combofun.PbonusOnly || combofun.SPbonusOnly || combofun.x9Lbonus);
+		Assert.True(combofun.X9Bool);
+	}
+
+	[Fact]
+	public void StartComboAddsThreeForEachStep()
+	{
+		GameObject go = Make("combostart");
+		go.AddComponent<Animator>();
+		combostart counter = go.AddComponent<combostart>().Fill(typeof(Collider), typeof(Renderer));
+		combostart.ComboX = 0;
+		combostart.X3Bool = combostart.X6Bool = true;
+		Host.Frame();
+		for (int i = 0; i < 6; i++) { combostart.Ready = true; Host.Frame(); }
+		Assert.Equal(6, combostart.ComboX);
+		Assert.True(counter.x6.activeSelf && counter.Close.activeSelf && !counter.x3.activeSelf);
+		combostart.LbonusOnly = true;
+		Host.Frame();
+		Assert.Equal(0, combostart.ComboX);
+		Assert.False(counter.Close.activeSelf);
+	}
+
+	[Fact]
+	public void ComboPanelSideIsSavedAndTheIconsFollowIt()
+	{
+		comboactive active = Make("Active").AddComponent<comboactive>().Fill();
+		Opencomb open = Make("Open").AddComponent<Opencomb>().Fill();
+		Backcombo back = Make("Back").AddComponent<Backcombo>().Fill();
+		open.gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(2f, PlayerPrefs.GetFloat("Combos"));
+		Assert.Equal(new Vector3(13f, 2.4f, -20f), open.X9.transform.position);
+		Host.Frame();
+		Assert.True(active.Close.activeSelf && !active.Open.activeSelf);
+		Assert.Equal(new Vector3(13f, 2.4f, -19f), active.ComboIcon6.transform.position);
+		back.gameObject.SendMessage("OnMouseUp");
+		Assert.Equal(1f, PlayerPrefs.GetFloat("Combos"));
+		Host.Frame();
+		Assert.True(active.Open.activeSelf && !active.Close.activeSelf);
+		Assert.Equal(new Vector3(16.5f, 2.4f, -19f), active.ComboIcon0.transform.position);
+	}
+}

@@ -88,10 +88,11 @@ public class LevelPlayTests : SceneTest
 		Host.Collide(ball, rocket);
 		Host.Frame();
 		Assert.Equal(30f, PlayerPrefs.GetFloat("Player Scoree"));
-		Host.Collide(Ball("Ball3", 20), rocket);
+		Ball("Ball3", 20);
 		Host.Frame();
 		Host.Collide(GameObject.Find("Ball3"), rocket);
 		Host.Frame();
+		NoErrors();
 		Assert.Equal(40f, PlayerPrefs.GetFloat("Player Scoree"));
 	}
 

@@ -343,11 +343,8 @@ public class MenuTests : SceneTest
 		GameObject button = Make("Pause");
 		button.AddComponent<Collider>();
 		pausse pause = button.AddComponent<pausse>().Fill(typeof(Collider));
-		pausseResume resume = Make("Resume").AddComponent<pausseResume>();
+		pausseResume resume = Make("Resume").AddComponent<pausseResume>().Share(pause).Fill();
 		resume.Menubut = button;
-		foreach (var field in typeof(pausse).GetFields())
-			if (typeof(pausseResume).GetField(field.Name) is var target && target != null) target.SetValue(resume, field.GetValue(pause));
-		resume.Fill();
 		Host.Frame();
 		Click(pause);
 		Assert.Equal(0f, Time.timeScale);
@@ -377,19 +374,10 @@ public class MenuTests : SceneTest
 		Click(opener);
 		Assert.True(opener.resume.guiText.enabled && opener.PauseMenu.guiTexture.enabled);
 		Assert.Equal(0f, Time.timeScale);
-		PauseMenuResume resume = Make("Resume").AddComponent<PauseMenuResume>();
-		resume.PauseMenu = opener.PauseMenu;
-		resume.resume = opener.resume;
-		resume.options = opener.options;
-		resume.back = opener.back;
-		Click(resume);
+		Click(Make("Resume").AddComponent<PauseMenuResume>().Share(opener));
 		Assert.False(opener.back.guiText.enabled || opener.PauseMenu.guiTexture.enabled);
 		Assert.Equal(1f, Time.timeScale);
-		PauseMenuToggle toggle = Make("Toggle").AddComponent<PauseMenuToggle>();
-		toggle.PauseMenu = opener.PauseMenu;
-		toggle.resume = opener.resume;
-		toggle.options = opener.options;
-		toggle.back = opener.back;
+		PauseMenuToggle toggle = Make("Toggle").AddComponent<PauseMenuToggle>().Share(opener);
 		Host.Keys.Add(KeyCode.Escape);
 		Host.Frame();
 		Assert.True(opener.options.guiText.enabled);
@@ -407,9 +395,7 @@ public class MenuTests : SceneTest
 		Click(exit);
 		Assert.True(exit.Sure.guiText.enabled && exit.yes.guiTexture.enabled);
 		Assert.False(exit.resume.guiText.enabled || exit.PauseMenu.guiTexture.enabled);
-		Exit2 cancel = Make("Cancel").AddComponent<Exit2>();
-		foreach (var field in typeof(Exit).GetFields()) typeof(Exit2).GetField(field.Name).SetValue(cancel, field.GetValue(exit));
-		Click(cancel);
+		Click(Make("Cancel").AddComponent<Exit2>().Share(exit));
 		Assert.True(exit.resume.guiText.enabled && exit.PauseMenu.guiTexture.enabled);
 		Assert.False(exit.Sure.guiText.enabled || exit.no.guiTexture.enabled);
 		Assert.Equal(0f, Time.timeScale);

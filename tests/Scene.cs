@@ -67,4 +67,13 @@ public static class SceneFill
 		}
 		return script;
 	}
+
+	// Points a second script of the same panel at the objects the first one holds, as a scene
+	// file would, by matching the public field names.
+	public static T Share<T>(this T script, Component from) where T : Component
+	{
+		foreach (var field in from.GetType().GetFields())
+			if (!field.IsStatic && script.GetType().GetField(field.Name) is var target && target != null) target.SetValue(script, field.GetValue(from));
+		return script;
+	}
 }

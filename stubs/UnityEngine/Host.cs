@@ -74,8 +74,10 @@ namespace UnityEngine
 		{
 			frame++;
 			float delta = length * Time.timeScale;
-			StartNew();
 			Time.time += delta;
+			Time.deltaTime = delta;
+			Time.smoothDeltaTime = delta;
+			StartNew();
 			while (fixedTime + FixedStep <= Time.time + 1e-5f)
 			{
 				fixedTime += FixedStep;
@@ -83,7 +85,6 @@ namespace UnityEngine
 				Broadcast("FixedUpdate");
 			}
 			Time.deltaTime = delta;
-			Time.smoothDeltaTime = delta;
 			StartNew();
 			Broadcast("Update");
 			RunInvokes();

@@ -160,12 +160,22 @@ public class CountdownTests : SceneTest
 	}
 
 	[Fact]
-	public void CountdownTimerWritesToTheTimerText()
+	public void CountdownTimersWriteTheirTextAndTheLastOneReloadsTheLevel()
 	{
 		GUIText text = Make("TimerText").AddComponent<GUIText>();
 		Make("Timer").AddComponent<CountdownTimer>();
 		Host.Run(10f);
 		Assert.Equal("90", text.text);
+		Application.LoadLevel(7);
+		Host.Frame();
+		GUIText last = Make("TimerText2").AddComponent<GUIText>();
+		TimerText2 reload = Make("Timer2").AddComponent<TimerText2>().Fill(typeof(GUITexture));
+		reload.TSeconds = 0.3f;
+		reload.TimesUp.guiTexture.enabled = false;
+		Host.Frame();
+		Assert.Equal("0", last.text);
+		Assert.Equal(7, Application.loadedLevel);
+		Assert.Empty(Host.Scene);
 	}
 
 	[Fact]

@@ -22,19 +22,6 @@ public abstract class SceneTest : IDisposable
 		return go;
 	}
 
-	// An object that a scene file would hold inactive until a script shows it.
-	protected static GameObject Hidden(string name)
-	{
-		GameObject go = new GameObject(name);
-		go.SetActive(false);
-		return go;
-	}
-
-	protected static TextMesh Text(string name)
-	{
-		return new GameObject(name).AddComponent<TextMesh>();
-	}
-
 	protected static void NoErrors()
 	{
 		Assert.Empty(Host.Errors);

@@ -156,24 +156,36 @@ namespace UnityEngine
 			Log.Add(e.ToString());
 		}
 
-		static void StartNew()
+		// The enabled behaviours of active objects, checked again as each is reached.
+		static IEnumerable<MonoBehaviour> Live()
 		{
 			foreach (GameObject go in scene.ToArray())
 				foreach (Component c in go.components.ToArray())
-					if (c is MonoBehaviour b && !b.started && b.enabled && go.activeInHierarchy && !b.destroyed)
-					{
-						b.started = true;
-						Call(b, "Start");
-						Call(b, "Main");
-					}
+					if (c is MonoBehaviour b && b.enabled && go.activeInHierarchy && !b.destroyed) yield return b;
+		}
+
+		static void StartNew()
+		{
+			foreach (MonoBehaviour b in Live())
+				if (!b.started)
+				{
+					b.started = true;
+					Call(b, "Start");
+					Call(b, "Main");
+				}
 		}
 
 		static void Broadcast(string message)
 		{
-			foreach (GameObject go in scene.ToArray())
-				foreach (Component c in go.components.ToArray())
-					if (c is MonoBehaviour b && b.started && b.enabled && go.activeInHierarchy && !b.destroyed)
-						Call(b, message);
+			foreach (MonoBehaviour b in Live())
+				if (b.started) Call(b, message);
+		}
+
+		// Awake, then OnEnable, as a behaviour joins an active object.
+		internal static void Wake(MonoBehaviour b)
+		{
+			Call(b, "Awake");
+			if (b.enabled) Call(b, "OnEnable");
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
@@ -281,7 +293,7 @@ namespace UnityEngine
 				}
 			go.destroyed = true;
 			foreach (Component c in go.components) c.destroyed = true;
-			coroutines.RemoveAll(co => co.owner.gameObject == go);
+			coroutines.RemoveAll(co => ReferenceEquals(co.owner.gameObject, go));
 			scene.Remove(go);
 			go.transform.parent = null;
 		}
@@ -334,11 +346,7 @@ namespace UnityEngine
 		{
 			if (!go.activeInHierarchy) return;
 			foreach (Component c in go.components.ToArray())
-				if (c is MonoBehaviour b)
-				{
-					Call(b, "Awake");
-					if (b.enabled) Call(b, "OnEnable");
-				}
+				if (c is MonoBehaviour b) Wake(b);
 			foreach (Transform child in go.transform.children.ToArray()) Awaken(child.gameObject);
 		}
 	}

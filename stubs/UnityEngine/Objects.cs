@@ -73,19 +73,10 @@ namespace UnityEngine
 		public T AddComponent<T>() where T : Component, new()
 		{
 			T component = new T();
-			Attach(component);
-			return component;
-		}
-
-		internal void Attach(Component component)
-		{
 			component.gameObject = this;
 			components.Add(component);
-			if (activeInHierarchy && component is MonoBehaviour behaviour)
-			{
-				Host.Call(behaviour, "Awake");
-				if (behaviour.enabled) Host.Call(behaviour, "OnEnable");
-			}
+			if (activeInHierarchy && component is MonoBehaviour behaviour) Host.Wake(behaviour);
+			return component;
 		}
 
 		public T GetComponent<T>() where T : Component

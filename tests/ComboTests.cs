@@ -61,7 +61,7 @@ public class ComboTests : SceneTest
 		Host.Run(1.5f);
 		Hits(pepper, 3);
 		Assert.Equal(3, combo.ComboX);
-		Make("Lwl1").AddComponent<Lwl1Combo>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("Lwl1").AddComponent<Lwl1Combo>());
 		Assert.Equal(0, combo.ComboX);
 		Host.Run(1.5f);
 		Hits(pepper, 3);
@@ -96,22 +96,22 @@ public class ComboTests : SceneTest
 		HealthControl.LIVES = 2;
 		combo.ComboX = 9;
 		combo.X3Bool = combo.X6Bool = combo.X9Bool = false;
-		Make("Pbonus").AddComponent<Pbonus>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("Pbonus").AddComponent<Pbonus>());
 		Assert.Equal(2, Angel.Defense);
 		Assert.Equal(6, combo.ComboX);
 		Assert.True(combo.X3Bool);
-		Make("Lbonus").AddComponent<Lbonus>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("Lbonus").AddComponent<Lbonus>());
 		Assert.Equal(3, HealthControl.LIVES);
 		Assert.Equal(0, combo.ComboX);
 		combo.ComboX = 9;
 		SPbonus super = Make("SPbonus").AddComponent<SPbonus>().Fill();
-		super.gameObject.SendMessage("OnMouseUp");
+		Click(super);
 		Assert.True(super.SuperPepperObject.activeSelf);
 		Assert.Equal(0, combo.ComboX);
 
 		combo.ComboX = 9;
 		combo.Combo = 4;
-		Make("PbonusOnly").AddComponent<PbonusOnly>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("PbonusOnly").AddComponent<PbonusOnly>());
 		Host.Frame();
 		Assert.Equal(3, Angel.Defense);
 		Assert.Equal(0, combo.ComboX);
@@ -122,7 +122,7 @@ public class ComboTests : SceneTest
 		Assert.False(combo.PbonusOnly);
 
 		combo.ComboX = 9;
-		Make("X9").AddComponent<LbonusX9Pickup>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("X9").AddComponent<LbonusX9Pickup>());
 		Host.Frame();
 		Assert.Equal(4, HealthControl.LIVES);
 		Assert.Equal(3, combo.ComboX);
@@ -134,7 +134,7 @@ public class ComboTests : SceneTest
 		Assert.True(combo.X6Bool && combo.X9Bool);
 
 		combo.ComboX = 9;
-		Make("X9P").AddComponent<PbonusX9Pickup>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("X9P").AddComponent<PbonusX9Pickup>());
 		Host.Frame();
 		Assert.Equal(6, combo.ComboX);
 		Assert.False(counter.x6Life.collider.enabled || counter.Pro6Object.collider.enabled);
@@ -142,11 +142,11 @@ public class ComboTests : SceneTest
 		Assert.True(counter.x6Life.collider.enabled);
 		Assert.False(combo.X6Bool);
 		SpbonusOnly only = Make("SpOnly").AddComponent<SpbonusOnly>().Fill();
-		only.gameObject.SendMessage("OnMouseUp");
+		Click(only);
 		Assert.True(combo.SPbonusOnly && only.SuperPepperObject.activeSelf);
 		spreset reset = Make("Reset").AddComponent<spreset>().Fill();
 		reset.spfix.SetActive(true);
-		reset.gameObject.SendMessage("OnMouseUp");
+		Click(reset);
 		Assert.False(reset.spfix.activeSelf);
 	}
 
@@ -163,7 +163,7 @@ public class ComboTests : SceneTest
 		Assert.Equal(6, combofun.ComboX);
 		Assert.True(counter.Multiplier6Object.activeSelf);
 		Angel.Defense = 1;
-		Make("X6").AddComponent<X6pbonusfun>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("X6").AddComponent<X6pbonusfun>());
 		Host.Frame();
 		Assert.Equal(2, Angel.Defense);
 		Assert.Equal(3, combofun.ComboX);
@@ -172,14 +172,14 @@ public class ComboTests : SceneTest
 		Assert.True(counter.X3ProPlatform.collider.enabled);
 		Assert.False(combofun.x6Pbonus);
 		combofun.ComboX = 9;
-		Make("X9L").AddComponent<x9lbonusfun>().gameObject.SendMessage("OnMouseUp");
-		Make("Ponly").AddComponent<pbonusonlyfun>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("X9L").AddComponent<x9lbonusfun>());
+		Click(Make("Ponly").AddComponent<pbonusonlyfun>());
 		Host.Frame();
 		Assert.Equal(3, Angel.Defense);
 		Assert.Equal(0, combofun.ComboX);
 		Assert.True(combofun.PbonusOnly && combofun.x9Lbonus);
 		sponlybonusfun super = Make("SPonly").AddComponent<sponlybonusfun>().Fill();
-		super.gameObject.SendMessage("OnMouseUp");
+		Click(super);
 		Assert.True(super.SuperPepperObject.activeSelf && combofun.SPbonusOnly);
 		Host.Run(25.1f);
 		Assert.False(combofun.PbonusOnly || combofun.SPbonusOnly || combofun.x9Lbonus);
@@ -210,13 +210,13 @@ public class ComboTests : SceneTest
 		comboactive active = Make("Active").AddComponent<comboactive>().Fill();
 		Opencomb open = Make("Open").AddComponent<Opencomb>().Fill();
 		Backcombo back = Make("Back").AddComponent<Backcombo>().Fill();
-		open.gameObject.SendMessage("OnMouseUp");
+		Click(open);
 		Assert.Equal(2f, PlayerPrefs.GetFloat("Combos"));
 		Assert.Equal(new Vector3(13f, 2.4f, -20f), open.X9.transform.position);
 		Host.Frame();
 		Assert.True(active.Close.activeSelf && !active.Open.activeSelf);
 		Assert.Equal(new Vector3(13f, 2.4f, -19f), active.ComboIcon6.transform.position);
-		back.gameObject.SendMessage("OnMouseUp");
+		Click(back);
 		Assert.Equal(1f, PlayerPrefs.GetFloat("Combos"));
 		Host.Frame();
 		Assert.True(active.Open.activeSelf && !active.Close.activeSelf);

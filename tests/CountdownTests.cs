@@ -71,7 +71,7 @@ public class CountdownTests : SceneTest
 		Assert.False(wait.menu.activeSelf);
 		Host.Run(2.4f);
 		Assert.True(loadingScreen.Next.activeSelf && wait.menu.activeSelf);
-		Make("Dismiss").AddComponent<LoadingDismisser>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("Dismiss").AddComponent<LoadingDismisser>());
 		Assert.False(Loading.loading);
 		GameObject again = Make("Again");
 		again.AddComponent<Animator>();
@@ -242,7 +242,7 @@ public class CountdownTests : SceneTest
 
 		completeno no = Make("No").AddComponent<completeno>().Fill();
 		no.sure.SetActive(true);
-		no.gameObject.SendMessage("OnMouseUp");
+		Click(no);
 		Assert.True(no.wood.activeSelf && no.star3.activeSelf && no.next.activeSelf && !no.sure.activeSelf && !no.exitparch.activeSelf);
 	}
 }

@@ -245,7 +245,7 @@ public class LevelPlayTests : SceneTest
 		HealthControl.LIVES = 1;
 		Nextlevelgo go = Make("Next").AddComponent<Nextlevelgo>().Fill();
 		go.Complete.SetActive(true);
-		go.gameObject.SendMessage("OnMouseUp");
+		Click(go);
 		Assert.False(go.Complete.activeSelf);
 		Assert.True(go.Control.activeSelf);
 		Assert.Equal(4, HealthControl.LIVES);

@@ -7,11 +7,6 @@ using Xunit;
 
 public class MenuTests : SceneTest
 {
-	static void Click(Component button)
-	{
-		button.gameObject.SendMessage("OnMouseUp");
-	}
-
 	static void Escape()
 	{
 		Host.KeysDown.Add(KeyCode.Escape);

@@ -165,8 +165,8 @@ public class PlayerTests : SceneTest
 		shots.rockettt = Host.Prefab("rocket");
 		shots.rockettt.AddComponent<pepper22>();
 		Host.Frame();
-		shots.gameObject.SendMessage("OnMouseUp");
-		shots.gameObject.SendMessage("OnMouseUp");
+		Click(shots);
+		Click(shots);
 		Assert.Equal(0, shots.Geri);
 		Assert.True(FireAnimator.Now);
 		Host.Frame();
@@ -219,7 +219,7 @@ public class PlayerTests : SceneTest
 		pickup.SuperPepperObject.SetActive(false);
 		Host.Collide(pickup.gameObject, Make("sp", "SP"));
 		Assert.True(pickup.SuperPepperObject.activeSelf);
-		pepper.gameObject.SendMessage("OnMouseUp");
+		Click(pepper);
 		Assert.Equal(2f, GameObject.Find("kk(Clone)").transform.position.y);
 		Assert.False(pepper.SuperPepperObject.activeSelf);
 	}
@@ -483,12 +483,12 @@ public class PlayerTests : SceneTest
 		Assert.True(hp.health0.activeSelf && hp.GameOver.activeSelf && hp.BackMenu.activeSelf && !hp.health1.activeSelf);
 		Onmouseuplives restore = Make("Lives").AddComponent<Onmouseuplives>().Fill(typeof(Renderer));
 		restore.Lives3.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.1f);
-		restore.gameObject.SendMessage("OnMouseUp");
+		Click(restore);
 		Assert.Equal(0.99f, restore.Lives3.renderer.material.color.a);
 		Make("Fun").AddComponent<healthcontrolfun>();
 		Host.Frame();
 		Assert.Equal(1, HealthControl.LIVES);
-		Make("Reset").AddComponent<livesreset>().gameObject.SendMessage("OnMouseUp");
+		Click(Make("Reset").AddComponent<livesreset>());
 		Assert.Equal(0, HealthControl.LIVES);
 		GameObject weak = Make("Weak", "Untagged", 0f, 0f);
 		weak.AddComponent<Renderer>();

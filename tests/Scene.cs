@@ -22,6 +22,12 @@ public abstract class SceneTest : IDisposable
 		return go;
 	}
 
+	// A click, as the engine sends it.
+	protected static void Click(Component button)
+	{
+		button.gameObject.SendMessage("OnMouseUp");
+	}
+
 	protected static void NoErrors()
 	{
 		Assert.Empty(Host.Errors);

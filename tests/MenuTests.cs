@@ -131,7 +131,7 @@ public class MenuTests : SceneTest
 		Host.Frame();
 		Time.timeScale = 0f;
 		GameObject go = Make("Button");
-		typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(button).Invoke(go, null);
+		go.Add(button);
 		go.SendMessage("OnMouseUp");
 		if (!resumesTime) Time.timeScale = 1f;
 		Host.Run(0.6f);

@@ -48,17 +48,21 @@ public static class SceneFill
 			{
 				GameObject go = new GameObject(field.Name);
 				go.SetActive(false);
-				foreach (System.Type part in parts) typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(part).Invoke(go, null);
+				foreach (System.Type part in parts) go.Add(part);
 				field.SetValue(script, go);
 			}
 			else if (typeof(Component).IsAssignableFrom(field.FieldType) && field.FieldType != typeof(Transform))
 			{
-				GameObject go = new GameObject(field.Name);
-				var add = typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(field.FieldType);
-				field.SetValue(script, add.Invoke(go, null));
+				field.SetValue(script, new GameObject(field.Name).Add(field.FieldType));
 			}
 		}
 		return script;
+	}
+
+	// AddComponent for a type known only at run time.
+	public static Component Add(this GameObject go, System.Type type)
+	{
+		return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
 	}
 
 	// Points a second script of the same panel at the objects the first one holds, as a scene

@@ -151,6 +151,26 @@ public class ComboTests : SceneTest
 	}
 
 	[Fact]
+	public void OnlyAShownAndUnlockedSpendIconCanBeClicked()
+	{
+		combo counter = Counter();
+		Pbonus x3 = counter.Combo3Object.AddComponent<Pbonus>(), locked = counter.Pro3Object.AddComponent<Pbonus>();
+		counter.Pro3Object.SetActive(true);
+		Host.Frame();
+		Angel.Defense = 1;
+		Click(x3);
+		Assert.Equal(1, Angel.Defense);
+		combo.ComboX = 9;
+		Click(Make("X9").AddComponent<LbonusX9Pickup>());
+		Click(locked);
+		Assert.Equal(1, Angel.Defense);
+		Assert.Equal(3, combo.ComboX);
+		Click(x3);
+		Assert.Equal(2, Angel.Defense);
+		Assert.Equal(0, combo.ComboX);
+	}
+
+	[Fact]
 	public void FunModeCountsAndSpendsOnItsOwnCounter()
 	{
 		GameObject go = Make("combofun");

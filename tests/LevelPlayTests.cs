@@ -159,7 +159,7 @@ public class LevelPlayTests : SceneTest
 		Host.Frame();
 		Assert.Equal(20f, PlayerPrefs.GetFloat("FreeStage"));
 		Assert.Equal(25f, PlayerPrefs.GetFloat("FreeStagee"));
-		combo.SendMessage("OnMouseUp");
+		Click(combo.transform);
 		Host.Frame();
 		Assert.Equal("Score : 30", controller.scoreText.text);
 		Assert.Equal("Score : 30", over.overText.text);
@@ -185,7 +185,7 @@ public class LevelPlayTests : SceneTest
 			Host.Run(3f);
 			Assert.True(stage.Complete.activeSelf && !stage.Control.activeSelf);
 			Assert.False(stage.Next.activeSelf);
-			button.SendMessage("OnMouseUp");
+			Click(button.transform);
 			Host.Frame();
 			Assert.True(stage.Next.activeSelf && stage.Quit.activeSelf);
 			Host.Collide(taco, Make("Ball", "Ball"));

@@ -69,7 +69,7 @@ public class MenuTests : SceneTest
 		Assert.Equal(Color.green, skip.renderer.material.color);
 		skip.SendMessage("OnMouseExit");
 		Assert.Equal(Color.white, skip.renderer.material.color);
-		skip.SendMessage("OnMouseUp");
+		Click(skip.transform);
 		Host.Run(0.6f);
 		Assert.Equal(1, Application.loadedLevel);
 	}
@@ -132,7 +132,7 @@ public class MenuTests : SceneTest
 		Time.timeScale = 0f;
 		GameObject go = Make("Button");
 		go.Add(button);
-		go.SendMessage("OnMouseUp");
+		Click(go.transform);
 		if (!resumesTime) Time.timeScale = 1f;
 		Host.Run(0.6f);
 		Assert.Equal(level, Application.loadedLevel);
@@ -211,7 +211,7 @@ public class MenuTests : SceneTest
 		GameObject play = Make("Play");
 		play.AddComponent<numbery>();
 		Click(Make("Level6").AddComponent<levels6>());
-		play.SendMessage("OnMouseUp");
+		Click(play.transform);
 		Host.Frame();
 		Assert.Equal(10, Application.loadedLevel);
 		Assert.Equal(2, HealthControl.LIVES);
@@ -220,14 +220,14 @@ public class MenuTests : SceneTest
 		play = Make("Play");
 		play.AddComponent<numbery>();
 		Click(Make("Level20").AddComponent<levels20>());
-		play.SendMessage("OnMouseUp");
+		Click(play.transform);
 		Host.Frame();
 		Assert.Equal(26, Application.loadedLevel);
 		Assert.Equal(1, HealthControl.LIVES);
 		numbery.number = 0;
 		play = Make("Play");
 		play.AddComponent<numbery>();
-		play.SendMessage("OnMouseUp");
+		Click(play.transform);
 		Host.Frame();
 		Assert.Equal(26, Application.loadedLevel);
 	}
@@ -243,13 +243,13 @@ public class MenuTests : SceneTest
 		Host.Frame();
 		Host.Frame();
 		Assert.True(pages.sayfa1.activeSelf && !pages.sayfa2.activeSelf);
-		next.SendMessage("OnMouseUp");
-		next.SendMessage("OnMouseUp");
+		Click(next.transform);
+		Click(next.transform);
 		Host.Frame();
 		Host.Frame();
 		Assert.Equal(2f, leftright.select);
 		Assert.True(pages.sayfa2.activeSelf && !pages.sayfa1.activeSelf);
-		back.SendMessage("OnMouseUp");
+		Click(back.transform);
 		Host.Frame();
 		Assert.True(pages.sayfa1.activeSelf);
 
@@ -479,7 +479,6 @@ public class MenuTests : SceneTest
 		Host.Frame();
 		Assert.Equal(0.4f, source.volume, 4);
 		Click(Make("Up").AddComponent<themevolumeup>());
-		Click(Make("Up2").AddComponent<themevolumeup>());
 		Host.Frame();
 		Assert.Equal(0.5f, source.volume, 4);
 		audiooo.MuteRequested = true;

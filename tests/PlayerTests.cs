@@ -315,7 +315,7 @@ public class PlayerTests : SceneTest
 		cuvall luck = chest.AddComponent<cuvall>().Fill();
 		luck.prefab = luck.prefab2 = luck.prefab3 = luck.prefab4 = Host.Prefab("gift");
 		Host.Frame();
-		chest.SendMessage("OnMouseUp");
+		Click(chest.transform);
 		Assert.NotNull(GameObject.Find("gift(Clone)"));
 		Assert.False(chest.renderer.enabled || chest.collider.enabled || luck.luck.activeSelf);
 		Assert.True(luck.luck2.activeSelf);
@@ -360,9 +360,12 @@ public class PlayerTests : SceneTest
 	[Fact]
 	public void LastShieldHitCostsOneLifeAndRunsTheDeath()
 	{
+		Application.LoadLevel(4);
+		Host.Frame();
 		HealthControl.LIVES = 2;
 		Angel angel = Shield();
 		angel.Restart.SetActive(false);
+		Restart restart = angel.Restart.AddComponent<Restart>();
 		Host.Frame();
 		Host.Collide(angel.gameObject, Make("Ball", "Ball"));
 		Host.Run(1f);
@@ -374,6 +377,10 @@ public class PlayerTests : SceneTest
 		Host.Run(4f);
 		Assert.True(angel.Restart.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
+		Click(restart);
+		Assert.Empty(Host.Scene);
+		Assert.Equal(4, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]
@@ -490,7 +497,7 @@ public class PlayerTests : SceneTest
 		Assert.Equal(1, HealthControl.LIVES);
 		Click(Make("Reset").AddComponent<livesreset>());
 		Assert.Equal(0, HealthControl.LIVES);
-		GameObject weak = Make("Weak", "Untagged", 0f, 0f);
+		GameObject weak = Make("Weak", "Untagged", -9f, 0f);
 		weak.AddComponent<Renderer>();
 		weak.AddComponent<lifeweak>();
 		GameObject ball = Make("Ball", "Ball", 5f, 0f);
@@ -498,7 +505,7 @@ public class PlayerTests : SceneTest
 		ball.AddComponent<Collider>();
 		Host.Frame();
 		Assert.Equal(1f, weak.renderer.material.color.a);
-		ball.transform.position = new Vector3(0f, 0f, 2f);
+		ball.transform.position = new Vector3(-9f, 0f, 2f);
 		Host.Frame();
 		Assert.Equal(0.25f, weak.renderer.material.color.a);
 	}
@@ -517,9 +524,9 @@ public class PlayerTests : SceneTest
 		Make("Lock").AddComponent<superhealths>().HealthObject = health;
 		Host.Frame();
 		Assert.Equal("(3)", shown.text);
-		for (int i = 0; i < 2; i++) { health.SendMessage("OnMouseUp"); Host.Frame(); }
+		for (int i = 0; i < 2; i++) Click(health.transform);
 		Assert.True(health.collider.enabled);
-		health.SendMessage("OnMouseUp");
+		Click(health.transform);
 		Host.Frame();
 		Assert.Equal(0f, PlayerPrefs.GetFloat("SH"));
 		Assert.False(health.collider.enabled);

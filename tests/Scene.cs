@@ -22,10 +22,12 @@ public abstract class SceneTest : IDisposable
 		return go;
 	}
 
-	// A click, as the engine sends it.
+	// A click, as the engine hands it in; a button that has nothing to click gets the collider its scene file would give it.
 	protected static void Click(Component button)
 	{
-		button.gameObject.SendMessage("OnMouseUp");
+		GameObject go = button.gameObject;
+		if (go.collider == null && go.guiTexture == null && go.guiText == null) go.AddComponent<Collider>();
+		Host.Click(go);
 	}
 
 	protected static void NoErrors()

@@ -313,6 +313,9 @@ public class WorldTests : SceneTest
 		slow.AddComponent<DelayedSelfDestruct>();
 		GameObject timed = Make("Timed");
 		timed.AddComponent<timeobject>();
+		GameObject later = Make("Later");
+		later.SetActive(false);
+		later.AddComponent<DelayedDestroy>();
 		Host.Run(1.1f);
 		Assert.True(parent == null && timed == null);
 		Assert.False(child == null);
@@ -323,6 +326,11 @@ public class WorldTests : SceneTest
 		Assert.False(slow == null);
 		Host.Run(2f);
 		Assert.True(slow == null);
+		later.SetActive(true);
+		Host.Run(0.9f);
+		Assert.False(later == null);
+		Host.Run(0.2f);
+		Assert.True(later == null);
 	}
 
 	[Fact]

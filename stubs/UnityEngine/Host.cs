@@ -70,7 +70,13 @@ namespace UnityEngine
 
 		// Runs one frame of the given length: Start, FixedUpdate steps, Update, coroutines and
 		// invokes, LateUpdate, then the end of the frame (destroys and a level load).
-		public static void Frame(float length = FixedStep)
+		public static void Frame(float length = FixedStep) { RunFrame(length, null); }
+
+		// A click on the object: one frame, with OnMouseUp handed in after FixedUpdate and before
+		// Update, if the object is active and its Collider, GUITexture or GUIText is enabled.
+		public static void Click(GameObject target) { RunFrame(FixedStep, target); }
+
+		static void RunFrame(float length, GameObject clicked)
 		{
 			frame++;
 			float delta = length * Time.timeScale;
@@ -85,6 +91,8 @@ namespace UnityEngine
 				Broadcast("FixedUpdate");
 			}
 			Time.deltaTime = delta;
+			if (clicked != null && (clicked.collider is Collider c && c.enabled || clicked.guiTexture is GUITexture t && t.enabled || clicked.guiText is GUIText g && g.enabled))
+				Send(clicked, "OnMouseUp", null);
 			StartNew();
 			Broadcast("Update");
 			RunInvokes();
@@ -114,6 +122,7 @@ namespace UnityEngine
 		static bool Send(GameObject go, string methodName, object argument)
 		{
 			bool received = false;
+			if (!go.activeInHierarchy) return false;
 			foreach (Component c in go.components.ToArray())
 			{
 				if (!(c is MonoBehaviour b) || b.destroyed) continue;
@@ -181,10 +190,10 @@ namespace UnityEngine
 				if (b.started) Call(b, message);
 		}
 
-		// Awake, then OnEnable, as a behaviour joins an active object.
+		// Awake (the first time only), then OnEnable, as a behaviour joins or switches on an active object.
 		internal static void Wake(MonoBehaviour b)
 		{
-			Call(b, "Awake");
+			if (!b.awake) { b.awake = true; Call(b, "Awake"); }
 			if (b.enabled) Call(b, "OnEnable");
 		}
 
@@ -249,8 +258,12 @@ namespace UnityEngine
 			foreach (Component c in go.components.ToArray())
 			{
 				if (!(c is MonoBehaviour b)) continue;
-				if (!nowActive) coroutines.RemoveAll(co => co.owner == b);
-				if (b.enabled) Call(b, nowActive ? "OnEnable" : "OnDisable");
+				if (nowActive) Wake(b);
+				else
+				{
+					coroutines.RemoveAll(co => co.owner == b);
+					if (b.enabled) Call(b, "OnDisable");
+				}
 			}
 			foreach (Transform child in go.transform.children.ToArray())
 				if (child.gameObject.active) ActiveChanged(child.gameObject, nowActive);
@@ -328,7 +341,7 @@ namespace UnityEngine
 			{
 				Component copy = c.Copy();
 				copy.gameObject = clone;
-				if (copy is MonoBehaviour b) b.started = false;
+				if (copy is MonoBehaviour b) b.started = b.awake = false;
 				if (copy is Transform t) t.children = new List<Transform>();
 				clone.components.Add(copy);
 				map[c] = copy;

@@ -163,9 +163,15 @@ public class CountdownTests : SceneTest
 	public void CountdownTimersWriteTheirTextAndTheLastOneReloadsTheLevel()
 	{
 		GUIText text = Make("TimerText").AddComponent<GUIText>();
-		Make("Timer").AddComponent<CountdownTimer>();
+		CountdownTimer timer = Make("Timer").AddComponent<CountdownTimer>().Fill(typeof(GUITexture));
+		timer.TimesUp.guiTexture.enabled = false;
 		Host.Run(10f);
 		Assert.Equal("90", text.text);
+		Host.Run(89.9f);
+		Assert.False(timer.TimesUp.guiTexture.enabled);
+		Host.Run(0.2f);
+		Assert.True(timer.TimesUp.guiTexture.enabled);
+		Assert.DoesNotContain(Host.Log, line => line.Contains("couldn't be started"));
 		Application.LoadLevel(7);
 		Host.Frame();
 		GUIText last = Make("TimerText2").AddComponent<GUIText>();

@@ -447,14 +447,23 @@ public class PlayerTests : SceneTest
 	[Fact]
 	public void HitsThatEndTheRunShowTheirPanels()
 	{
-		HealthControl.LIVES = 2;
+		HealthControl.LIVES = 3;
 		HealthControl2 hit = Make("Taco").AddComponent<HealthControl2>().Fill();
+		HPcontrol hp = Make("HP").AddComponent<HPcontrol>().Fill();
 		Host.Frame();
+		Assert.True(hp.health3.activeSelf);
 		Host.Collide(hit.gameObject, Make("Ball", "Ball"));
 		Host.Frame();
-		Assert.Equal(1, HealthControl.LIVES);
+		Assert.Equal(2, HealthControl.LIVES);
 		Assert.True(hit.Restart.activeSelf && hit.fix.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
+		Assert.True(hp.health2.activeSelf && !hp.health3.activeSelf);
+		Host.Collide(hit.gameObject, Make("Ball", "Ball"));
+		Host.Frame();
+		Assert.True(hp.health1.activeSelf && !hp.health2.activeSelf && !hp.GameOver.activeSelf);
+		Host.Collide(hit.gameObject, Make("Ball", "Ball"));
+		Host.Frame();
+		Assert.True(hp.health0.activeSelf && !hp.health1.activeSelf && hp.GameOver.activeSelf && hp.BackMenu.activeSelf);
 
 		Host.Reset();
 		PlayerPrefs.SetFloat("GameOver", 60f);
@@ -481,13 +490,6 @@ public class PlayerTests : SceneTest
 	[Fact]
 	public void LivesButtonsAndOtherCountersSetTheLives()
 	{
-		HPcontrol.LIVES = 1;
-		HPcontrol hp = Make("HP").AddComponent<HPcontrol>().Fill();
-		Host.Frame();
-		Assert.True(hp.health1.activeSelf && !hp.GameOver.activeSelf);
-		HPcontrol.LIVES = 0;
-		Host.Frame();
-		Assert.True(hp.health0.activeSelf && hp.GameOver.activeSelf && hp.BackMenu.activeSelf && !hp.health1.activeSelf);
 		Onmouseuplives restore = Make("Lives").AddComponent<Onmouseuplives>().Fill(typeof(Renderer));
 		restore.Lives3.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.1f);
 		Click(restore);

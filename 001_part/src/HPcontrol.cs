@@ -14,7 +14,7 @@ public class HPcontrol : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-				switch (LIVES) {
+				switch (HealthControl.LIVES) {
 				case 3:health3.SetActive(true);
 						break;
 				case 2:health3.SetActive(false);

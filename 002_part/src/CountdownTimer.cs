@@ -1,8 +1,9 @@
 /*
  * Counts Seconds down by frame time while it is above zero and writes the value to the "TimerText"
- * object every frame.
+ * object every frame; once Seconds has run out, Fade shows TimesUp's texture.
  */
 using UnityEngine;
+using System.Collections;
 
 public class CountdownTimer : MonoBehaviour {
 
@@ -22,5 +23,12 @@ public class CountdownTimer : MonoBehaviour {
 				
 
 				
+		}
+
+		IEnumerator Fade ()
+		{
+		if (Seconds <= 0f)
+				TimesUp.guiTexture.enabled = true;
+		yield break;
 		}
 }

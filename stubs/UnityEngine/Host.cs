@@ -110,8 +110,8 @@ namespace UnityEngine
 		// Hands a collision to two objects: each gets OnCollisionEnter with the other.
 		public static void Collide(GameObject a, GameObject b, Vector3 normal = default(Vector3))
 		{
-			if (a.activeInHierarchy) Send(a, "OnCollisionEnter", new Collision(b, normal));
-			if (b.activeInHierarchy) Send(b, "OnCollisionEnter", new Collision(a, -normal));
+			Send(a, "OnCollisionEnter", new Collision(b, normal));
+			Send(b, "OnCollisionEnter", new Collision(a, -normal));
 		}
 
 		internal static void SendMessage(GameObject go, string methodName)

@@ -328,7 +328,7 @@ namespace UnityEngine
 					for (Type t = c.GetType(); t != typeof(MonoBehaviour) && t != typeof(Component) && t != null; t = t.BaseType)
 						foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 							if (f.GetValue(c) is Object value && map.TryGetValue(value, out Object mapped)) f.SetValue(c, mapped);
-			Awaken(clone);
+			if (clone.activeInHierarchy) ActiveChanged(clone, true);
 			return map[original];
 		}
 
@@ -353,14 +353,6 @@ namespace UnityEngine
 			}
 			clone.transform.parentTransform = null;
 			return clone;
-		}
-
-		static void Awaken(GameObject go)
-		{
-			if (!go.activeInHierarchy) return;
-			foreach (Component c in go.components.ToArray())
-				if (c is MonoBehaviour b) Wake(b);
-			foreach (Transform child in go.transform.children.ToArray()) Awaken(child.gameObject);
 		}
 	}
 }

@@ -126,13 +126,14 @@ public class LevelPlayTests : SceneTest
 	}
 
 	[Fact]
-	public void LateLevelsRateEveryRunOfTheResults()
+	public void ResultsRunOnceAndShowTheStarsThisClearEarned()
 	{
 		GameController21.res = false;
 		GameController21 controller = Make("GameController", "GameController").AddComponent<GameController21>().Fill();
 		Host.Run(10f);
 		Assert.Equal("Time Bonus : 220", controller.bonusText.text);
-		Assert.True(controller.Star3.activeSelf);
+		Assert.True(controller.Star1.activeSelf);
+		Assert.False(controller.Star2.activeSelf || controller.Star3.activeSelf);
 		Assert.True(GameController21.res);
 		Host.Reset();
 		PlayerPrefs.SetFloat("GameOver", 40f);
@@ -141,6 +142,38 @@ public class LevelPlayTests : SceneTest
 		Host.Run(10f);
 		Assert.True(scored.Star2.activeSelf);
 		Assert.False(scored.Star3.activeSelf);
+		Host.Reset();
+		GameController9.res = false;
+		GameController9 flagged = Make("GameController", "GameController").AddComponent<GameController9>().Fill();
+		Host.Run(6.5f);
+		Assert.True(flagged.Star1.activeSelf);
+		Assert.Equal(1f, PlayerPrefs.GetFloat("Star9"));
+	}
+
+	[Fact]
+	public void CarriedTotalIsTheShownTotalAndTheBonusStopsAtZero()
+	{
+		GameController6.res = false;
+		GameController6 controller = Make("GameController", "GameController").AddComponent<GameController6>().Fill();
+		GameObject ball = Make("Ball", "Ball");
+		Host.Run(1f);
+		controller.AddScore(40f);
+		Host.Run(10f);
+		Object.Destroy(ball);
+		Host.Run(8f);
+		Assert.Equal("Total : 196", controller.totalText.text);
+		Assert.Equal(196f, PlayerPrefs.GetFloat("Player Score"));
+		Host.Reset();
+		PlayerPrefs.SetFloat("GameOver", 30f);
+		GameController2.res = false;
+		GameController2 late = Make("GameController", "GameController").AddComponent<GameController2>().Fill();
+		ball = Make("Ball", "Ball");
+		Host.Run(50f);
+		Object.Destroy(ball);
+		Host.Run(8f);
+		Assert.Equal("Time Bonus : 0", late.bonusText.text);
+		Assert.Equal("Total : 30", late.totalText.text);
+		Assert.Equal(30f, PlayerPrefs.GetFloat("Player Score"));
 	}
 
 	[Fact]

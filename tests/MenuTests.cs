@@ -433,7 +433,7 @@ public class MenuTests : SceneTest
 		Click(Make("Off").AddComponent<Soundoff>());
 		Host.Frame();
 		Assert.False(AudioListener.pause);
-		Assert.Equal(100f, AudioListener.volume);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.True(icons.On.activeSelf && !icons.Off.activeSelf);
 	}
 
@@ -499,7 +499,9 @@ public class MenuTests : SceneTest
 		Assert.Equal(1f, PlayerPrefs.GetFloat("Cont"));
 		Assert.True(layout.tick2.activeSelf && !layout.tick1.activeSelf);
 		Assert.Equal(new Vector3(-15.5f, -8f, -3f), layout.fire.transform.position);
-		Assert.Equal(180f, layout.fire.transform.rotation.y);
+		// A half turn about y, as a rotation the engine can use.
+		Assert.Equal(1f, layout.fire.transform.rotation.y, 4);
+		Assert.Equal(0f, layout.fire.transform.rotation.w, 4);
 		Assert.Equal(0f, layout.spcont.transform.rotation.y);
 		Click(Make("RightFire").AddComponent<rightfire>());
 		Host.Frame();
@@ -507,6 +509,6 @@ public class MenuTests : SceneTest
 		Assert.True(layout.tick1.activeSelf && !layout.tick2.activeSelf);
 		Assert.Equal(new Vector3(-15.5f, -8f, -2f), layout.left.transform.position);
 		Assert.Equal(new Vector3(15.5f, -8f, -3f), layout.fireds.transform.position);
-		Assert.Equal(180f, layout.spcont.transform.rotation.y);
+		Assert.Equal(1f, layout.spcont.transform.rotation.y, 4);
 	}
 }

@@ -182,7 +182,7 @@ public class WorldTests : SceneTest
 		Assert.NotNull(GameObject.Find("Life(Clone)"));
 		Assert.Null(GameObject.Find("SpeedUp(Clone)"));
 		Assert.Equal(3, GameObject.FindGameObjectsWithTag("Ball").Length);
-		Assert.InRange(new BombDropSpawner().rand, 1, 9);
+		Assert.InRange(Make("Ball2", "Ball").AddComponent<BombDropSpawner>().rand, 1, 9);
 	}
 
 	[Fact]

@@ -100,7 +100,7 @@ public class Angel : MonoBehaviour {
 	}
 	void LateUpdate()
 	{
-		if (Defense == 0) {
+		if (Defense == 0 && DecLife == true) {
 				Pofsy ();
 				StartCoroutine (Pofys ());
 			

@@ -94,7 +94,7 @@ IEnumerator OnCollisionEnter (Collision col)
  	void LateUpdate ()
  	{
 		const bool x = true;
-		 if (dead == x) 
+		 if (dead == x && DecLife == x) 
 		{
 		Pofsy();
 		StartCoroutine(Pofys());

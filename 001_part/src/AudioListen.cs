@@ -20,7 +20,7 @@ public class AudioListen : MonoBehaviour {
 			if (AudList2 == As) 
 			{
 				AudioListener.pause = false;
-				AudioListener.volume = 100;
+				AudioListener.volume = 1;
 				AudList2 = false;
 			}
 	}

@@ -12,7 +12,7 @@ public class BombDropSpawner : MonoBehaviour {
 	public int rand;
 	public GameObject ScorePickup;
 	
-	public	BombDropSpawner () 
+	void Awake () 
 	{
 		rand = Random.Range(1, 10);
 	}

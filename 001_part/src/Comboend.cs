@@ -14,6 +14,7 @@ public class Comboend: MonoBehaviour {
 
 	public  IEnumerator Booms()
 	{
+		enabled = false;
 		yield return new WaitForSeconds(2);
 		combo.Combo = 0;
 		combo.ComboX = 0;

@@ -4,7 +4,8 @@ using System.Collections;
 public class Contunie : MonoBehaviour {
 
 	IEnumerator OnMouseUp()
-	{yield return new WaitForSeconds(0.5f);
+	{Time.timeScale = 1;
+		yield return new WaitForSeconds(0.5f);
 		Application.LoadLevel (Application.loadedLevel + 1);
 		HealthControl.LIVES = 3;}
 }

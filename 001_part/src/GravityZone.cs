@@ -12,6 +12,7 @@ public class GravityZone : MonoBehaviour {
 	public GameObject Platdown3;
 	public GameObject Platdown4;
 	public bool Gravitty;
+	private int pickups;
 
 
 
@@ -40,7 +41,9 @@ public class GravityZone : MonoBehaviour {
 			Platdown2.transform.tag = "ground2";
 			Platdown3.transform.tag = "ground2";
 			Platdown4.transform.tag = "ground2";
+			pickups++;
 			yield return new WaitForSeconds(10);
+			if (--pickups > 0) yield break;
 			Gravitty = false;
 			UpEdge.transform.tag ="Untagged";
 			Plat1.transform.tag ="ground";

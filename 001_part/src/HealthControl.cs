@@ -25,6 +25,7 @@ public TextMesh gameoverTextt;
 
 Animator anim;
 public static bool lifeweak;
+bool gameOverStarted;
 
 IEnumerator Start ()
 {
@@ -139,7 +140,7 @@ lifeweak = false;
 					health1.SetActive(true);
 					break;
 			case 0:
-					StartCoroutine(GameOverRoutine());
+					if (!gameOverStarted) StartCoroutine(GameOverRoutine());
 					break;
 			case -1:
 					LIVES = 0;
@@ -151,6 +152,7 @@ lifeweak = false;
 
 IEnumerator GameOverRoutine()
 {
+	gameOverStarted = true;
 	Angel.Defense = 0;
 	Restart.SetActive(false);
      health8.SetActive(false);

@@ -23,6 +23,7 @@ public class LevelEndMenu: MonoBehaviour {
 	}
 		
 		public IEnumerator Fade () {	
+			enabled = false;
 			yield return new WaitForSeconds(2);
 
 			Time.timeScale = 0;

@@ -20,6 +20,7 @@ public class LevelEndMenuWithLives : MonoBehaviour {
 	}
 	
 	public IEnumerator Fade () {	
+		enabled = false;
 		yield return new WaitForSeconds(2);
 		
 		Time.timeScale = 0;

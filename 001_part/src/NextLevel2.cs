@@ -22,6 +22,7 @@ public class NextLevel2 : MonoBehaviour
 	
 	public IEnumerator Fade()
 	{
+		enabled = false;
 		yield return new WaitForSeconds(2);
 		Time.timeScale = 0;
 		Cong.SetActive(true);

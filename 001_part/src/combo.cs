@@ -30,6 +30,7 @@ public class combo : MonoBehaviour {
 	[System.NonSerialized]
 	public static int Combo;
 	private Animator anim;
+	private bool pofsRunning, pofs2Running, pofs3Running, pofs4Running, pofs5Running, pofs6Running;
 
 	//Score x multiply  
 	public GameObject Combo0Object;
@@ -69,27 +70,27 @@ public class combo : MonoBehaviour {
 		
 		void Update () {
 
-			if (PbonusOnly==true) {
+			if (PbonusOnly==true && !pofsRunning) {
 			StartCoroutine(Pofs());
 			}
 
-			if (LbonusOnly==true) {
+			if (LbonusOnly==true && !pofs2Running) {
 				StartCoroutine(Pofs2());
 			}
 
-			if (SPbonusOnly==true) {
+			if (SPbonusOnly==true && !pofs3Running) {
 				StartCoroutine(Pofs3());
 			}
 
-			if (x9Lbonus==true) {
+			if (x9Lbonus==true && !pofs4Running) {
 				StartCoroutine(Pofs4());
 			}
 
-			if (x9Pbonus==true) {
+			if (x9Pbonus==true && !pofs5Running) {
 				StartCoroutine(Pofs5());
 			}
 
-			if (x6Pbonus==true) {
+			if (x6Pbonus==true && !pofs6Running) {
 				StartCoroutine(Pofs6());
 			}
 
@@ -216,6 +217,7 @@ public class combo : MonoBehaviour {
 		  
 		public IEnumerator Pofs()
 		{
+			pofsRunning = true;
 			Combo=0;
 			ComboX=0;
 			yield return new WaitForSeconds(10);
@@ -223,10 +225,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			PbonusOnly=false;
+			pofsRunning = false;
 		}	 
 		
 		public IEnumerator Pofs2()
 		{
+			pofs2Running = true;
 			Combo=0;
 			ComboX=0;
 			yield return new WaitForSeconds(15);
@@ -234,10 +238,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			LbonusOnly=false;
+			pofs2Running = false;
 		}	
 
 		public IEnumerator Pofs3()
 		{
+			pofs3Running = true;
 			Combo=0;
 			ComboX=0;
 			yield return new WaitForSeconds(25);
@@ -245,10 +251,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			SPbonusOnly=false;
+			pofs3Running = false;
 		}	
 
 		public IEnumerator Pofs4()
 		{
+			pofs4Running = true;
 			Combo=0;
 			Pro3Object.collider.enabled=false;
 			Pro3Object.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -259,10 +267,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			x9Lbonus=false;
+			pofs4Running = false;
 		}	
 
 		public IEnumerator Pofs5()
 		{
+			pofs5Running = true;
 			Combo=0;
 			Pro6Object.collider.enabled=false;
 			Pro6Object.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -277,10 +287,12 @@ public class combo : MonoBehaviour {
 			X6Bool=false;
 			X9Bool=true;
 			x9Pbonus=false;
+			pofs5Running = false;
 		}	
 
 		public IEnumerator Pofs6()
 		{
+			pofs6Running = true;
 			Combo=0;
 			Pro3Object.collider.enabled=false;
 			Pro3Object.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -291,5 +303,6 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			x6Pbonus=false;
+			pofs6Running = false;
 		}	
 }

@@ -18,6 +18,7 @@ public class combofun: MonoBehaviour {
 	public float Seconds = 1.3f;
 	public static int Combo;
 	Animator anim;
+	bool pofsRunning, pofs2Running, pofs3Running, pofs4Running, pofs5Running, pofs6Running;
 	public GameObject Multiplier0Object;
 	public GameObject Multiplier3Object;
 	public GameObject Multiplier6Object;
@@ -48,27 +49,27 @@ public class combofun: MonoBehaviour {
 	public void Update()
 	{
 		var y = true;
-		if (PbonusOnly == y)
+		if (PbonusOnly == y && !pofsRunning)
 		{
 			StartCoroutine("Pofs");
 		}
-		if (LbonusOnly == y)
+		if (LbonusOnly == y && !pofs2Running)
 		{
 			StartCoroutine("Pofs2");
 		}
-		if (SPbonusOnly == y)
+		if (SPbonusOnly == y && !pofs3Running)
 		{
 			StartCoroutine("Pofs3");
 		}
-		if (x9Lbonus == y)
+		if (x9Lbonus == y && !pofs4Running)
 		{
 			StartCoroutine("Pofs4");
 		}
-		if (x9Pbonus == y)
+		if (x9Pbonus == y && !pofs5Running)
 		{
 			StartCoroutine("Pofs5");
 		}
-		if (x6Pbonus == y)
+		if (x6Pbonus == y && !pofs6Running)
 		{
 			StartCoroutine("Pofs6");
 		}
@@ -201,6 +202,7 @@ public class combofun: MonoBehaviour {
 	
 	public  IEnumerator Pofs()
 	{
+		pofsRunning = true;
 		Combo = 0;
 		ComboX = 0;
 		yield return new WaitForSeconds(10);
@@ -208,10 +210,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		PbonusOnly = false;
+		pofsRunning = false;
 	}
 
 	public  IEnumerator Pofs2()
 	{
+		pofs2Running = true;
 		Combo = 0;
 		ComboX = 0;
 		yield return new WaitForSeconds(15);
@@ -219,10 +223,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		LbonusOnly = false;
+		pofs2Running = false;
 	}
 
 	public  IEnumerator Pofs3()
 	{
+		pofs3Running = true;
 		Combo = 0;
 		ComboX = 0;
 		yield return new WaitForSeconds(25);
@@ -230,10 +236,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		SPbonusOnly = false;
+		pofs3Running = false;
 	}
 
 	public  IEnumerator Pofs4()
 	{
+		pofs4Running = true;
 		Combo = 0;
 		X3ProPlatform.collider.enabled = false;
 		X3ProPlatform.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -244,10 +252,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		x9Lbonus = false;
+		pofs4Running = false;
 	}
 
 	public  IEnumerator Pofs5()
 	{
+		pofs5Running = true;
 		Combo = 0;
 		X6ProPlatform.collider.enabled = false;
 		X6ProPlatform.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -262,10 +272,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = false;
 		X9Bool = true;
 		x9Pbonus = false;
+		pofs5Running = false;
 	}
 
 	public  IEnumerator Pofs6()
 	{
+		pofs6Running = true;
 		Combo = 0;
 		X3ProPlatform.collider.enabled = false;
 		X3ProPlatform.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -276,5 +288,6 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		x6Pbonus = false;
+		pofs6Running = false;
 	}
 }

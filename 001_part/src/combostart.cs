@@ -28,6 +28,7 @@ public float Seconds = 1.5f;
 public static int Combo=0;
 
 private Animator anim;
+private bool pofsRunning, pofs2Running, pofs3Running, pofs4Running, pofs5Running, pofs6Running;
 
 
 public GameObject x3;
@@ -63,14 +64,14 @@ void Start (){
 void Update () {
 	
 	   bool bools = true;
-	   if (PbonusOnly == bools) StartCoroutine( Pofs()  );
-	   if (LbonusOnly == bools) StartCoroutine( Pofs2() );
-	   if (SPbonusOnly == bools) StartCoroutine( Pofs3() );
+	   if (PbonusOnly == bools && !pofsRunning) StartCoroutine( Pofs()  );
+	   if (LbonusOnly == bools && !pofs2Running) StartCoroutine( Pofs2() );
+	   if (SPbonusOnly == bools && !pofs3Running) StartCoroutine( Pofs3() );
 	
-	   if (x9Lbonus == bools) StartCoroutine( Pofs4() );
-	   if (x9Pbonus == bools) StartCoroutine( Pofs5() );
+	   if (x9Lbonus == bools && !pofs4Running) StartCoroutine( Pofs4() );
+	   if (x9Pbonus == bools && !pofs5Running) StartCoroutine( Pofs5() );
 	   
-	   if (x6Pbonus == bools) StartCoroutine( Pofs6() );
+	   if (x6Pbonus == bools && !pofs6Running) StartCoroutine( Pofs6() );
 	
 	   if (Ready == bools) { Seconds=1.5f; Combo++; Ready = false; 
 		   
@@ -186,6 +187,7 @@ switch ( Combo )
 
 
 IEnumerator Pofs () {
+	pofsRunning = true;
 	Combo = 0;
 	ComboX = 0;
 	
@@ -196,10 +198,12 @@ IEnumerator Pofs () {
 	X6Bool = true;
 	X9Bool = true;
 	PbonusOnly = false;
+	pofsRunning = false;
 
 }
 
 IEnumerator Pofs2 () {
+	pofs2Running = true;
 	Combo = 0;
 	ComboX = 0;
 	
@@ -211,9 +215,11 @@ IEnumerator Pofs2 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	LbonusOnly = false;
+	pofs2Running = false;
 }
 
 IEnumerator Pofs3 () {
+	pofs3Running = true;
 	Combo = 0;
 	ComboX = 0;
 	
@@ -225,11 +231,13 @@ IEnumerator Pofs3 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	SPbonusOnly = false;
+	pofs3Running = false;
 }
 
 // X9 COMBO 3 BONUS KONTROLU
 
 	IEnumerator Pofs4 () {
+	pofs4Running = true;
 	Combo = 0;
 	
 	
@@ -246,12 +254,14 @@ IEnumerator Pofs3 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	x9Lbonus = false;
+	pofs4Running = false;
 }
 
 // X9 COMBO 6 BONUS KONTROLU
 
 
 	IEnumerator Pofs5 () {
+	pofs5Running = true;
 	Combo = 0;
 	
 	
@@ -275,12 +285,14 @@ IEnumerator Pofs3 () {
 	 X6Bool = false;
 	 X9Bool = true;
 	x9Pbonus = false;
+	pofs5Running = false;
 }
 
 
 //X6 COMBO 3 BONUS KONTROLU
 
 	IEnumerator Pofs6 () {
+	pofs6Running = true;
 	Combo = 0;
 	
 	
@@ -297,6 +309,7 @@ IEnumerator Pofs3 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	x6Pbonus = false;
+	pofs6Running = false;
 }
 
 

@@ -60,8 +60,7 @@ public class controllerchange : MonoBehaviour
 	}
 
 	private void SetRotationY (GameObject target, float y) {
-		Quaternion rotation = target.transform.rotation;
-		rotation.y = y;
+		Quaternion rotation = Quaternion.Euler(0, y, 0);
 		target.transform.rotation = rotation;
 	}
 }

@@ -12,6 +12,7 @@ public class grbonu : MonoBehaviour {
 	public GameObject Lives3;
 	public GameObject Lives2;
 	public GameObject Lives1;
+	private int pickups;
 
 	
 	IEnumerator OnCollisionEnter(Collision col){
@@ -29,7 +30,9 @@ public class grbonu : MonoBehaviour {
 			Lives2.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
 			Lives1.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
 
+			pickups++;
 			yield return new WaitForSeconds(10);
+			if (--pickups > 0) yield break;
 
 			Physics.gravity = new Vector3(0, -15f, 0);
 			Timer.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.99f);

@@ -22,6 +22,7 @@ public class livess : MonoBehaviour {
 	}
 		
 		IEnumerator Boom () {
+		enabled = false;
 		 {yield return new WaitForSeconds(2);
 		Lives6.renderer.material.color = new Color(0.99f,0.99f,0.99f, 0.1f);
 		Lives5.renderer.material.color = new Color(0.99f,0.99f,0.99f, 0.1f);

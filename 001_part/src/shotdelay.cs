@@ -6,6 +6,7 @@ public class shotdelay : MonoBehaviour
 {
 	public GameObject DSObject;
 	public GameObject FireObject;
+	private int pickups;
 	
 	public shotdelay () {}
 
@@ -13,7 +14,9 @@ public class shotdelay : MonoBehaviour
 		if(col.gameObject.tag == "DoubleShot") {
 			DSObject.SetActive(true);
 			FireObject.SetActive(false);
+			pickups++;
 			yield return new WaitForSeconds(25);
+			if (--pickups > 0) yield break;
 			DSObject.SetActive(false);
 			FireObject.SetActive(true);
 		}

@@ -36,8 +36,8 @@ public class GameController : MonoBehaviour {
 	private static int Star = 0;
 
 	/// <summary>
-	/// FixedUpdate counts this down from 25 and nothing stops it at zero before Boom runs; the time
-	/// bonus is its rounded value times 4.
+	/// FixedUpdate counts this down from 25 and holds it at zero; the time bonus is its rounded
+	/// value times 4.
 	/// </summary>
 	private float Seconds =25;
 	
@@ -54,6 +54,7 @@ public class GameController : MonoBehaviour {
 		{
 			
 			Seconds -= Time.deltaTime;
+			if (Seconds < 0) Seconds = 0;
 
 			
 		}
@@ -134,8 +135,7 @@ public class GameController : MonoBehaviour {
 		scoreText.text = "Score : " + score ;
 
 		// Saves score plus time bonus, for example score 40 with 12.6 s left: Round(12.6) = 13, 13
-		// * 4 = 52, saved 92. This runs only when the score changes, so the bonus is the one at
-		// the last hit.
+		// * 4 = 52, saved 92. Boom saves it once more with the bonus at the end of the level.
 		PlayerPrefs.SetFloat ("Player Score",  score + Mathf.Round(Seconds * 1f)/1f * 4f);
 
 		PlayerPrefs.SetFloat("GameOver", score);
@@ -153,6 +153,7 @@ public class GameController : MonoBehaviour {
 
 		// Freezing the timer first keeps the bonus, total and star checks on one Seconds value.
 		IncreaseTime = false;
+		UpdateScore ();
 
 		yield return new WaitForSeconds (2); 
 		

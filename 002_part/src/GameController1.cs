@@ -40,6 +40,7 @@ public static bool res = true;
 	if(IncreaseTime)
 		{
 		Seconds -= Time.deltaTime;
+		if (Seconds < 0) Seconds = 0;
 		}
 	}
 	
@@ -55,7 +56,7 @@ public static bool res = true;
 	void Update()
 	  {
 		
-		if (GameObject.FindGameObjectsWithTag ("Ball").Length == 0)
+		if (GameObject.FindGameObjectsWithTag ("Ball").Length == 0 && IncreaseTime)
 		{
 		StartCoroutine(Boom());
 		}
@@ -83,6 +84,7 @@ public static bool res = true;
     {
 		scene.SetActive(false);
 		IncreaseTime=false;
+		UpdateScore();
 		yield return new WaitForSeconds (2);
 		audiooo.MuteRequested = true;
 		Control.SetActive(false);
@@ -107,7 +109,6 @@ public static bool res = true;
 		
 		yield return new WaitForSeconds (1);
 		Star0.SetActive(true);
-		Stars();
 		if(score>30f && y1)
 			
 		{
@@ -123,6 +124,7 @@ public static bool res = true;
 			Star++;
 			y3 = false;
 		}
+		Stars();
 		
 		if(Star>PlayerPrefs.GetFloat("Star1")){
 		float dds = PlayerPrefs.GetFloat("Star1");

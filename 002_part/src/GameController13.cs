@@ -41,6 +41,7 @@ void FixedUpdate()
 if(IncreaseTime)
 	{
 	Seconds -= Time.deltaTime;
+	if (Seconds < 0) Seconds = 0;
 	}
 }
 void Start ()
@@ -64,7 +65,7 @@ UpdateScore ();
 void Update()
   {
     
-    if (GameObject.FindGameObjectsWithTag ("Ball").Length == 0)
+    if (GameObject.FindGameObjectsWithTag ("Ball").Length == 0 && IncreaseTime)
     {
 		StartCoroutine(Boom());
     }
@@ -92,6 +93,7 @@ public void AddScore(float newScoreValue)
  IEnumerator Boom()
     {
 		IncreaseTime=false;
+		UpdateScore();
 		scene.SetActive(false);
 		yield return new WaitForSeconds (2);
 		audiooo.MuteRequested = true;
@@ -110,7 +112,6 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 	totalText.text =  "Total : "+ (score+(Mathf.Round(Seconds*1f)/1f*4f));
 		yield return new WaitForSeconds (1);
 		Star0.SetActive(true);
-		Stars();
 		if(defs > 0 && y1)
 		{
 			Star++;
@@ -125,6 +126,7 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 			Star++;
 			y3 = false;
 		}
+		Stars();
 		if(Star>PlayerPrefs.GetFloat("Star13")){
 		float dds = PlayerPrefs.GetFloat("Star13");
 		PlayerPrefs.SetFloat("Star13", Star);

@@ -43,6 +43,7 @@ void FixedUpdate()
 if(IncreaseTime)
 	{
 	Seconds -= Time.deltaTime;
+	if (Seconds < 0) Seconds = 0;
 	}
 }
 void Start ()
@@ -66,7 +67,7 @@ UpdateScore ();
 void Update()
   {
     
-    if (GameObject.FindGameObjectsWithTag ("Ball").Length == 0)
+    if (GameObject.FindGameObjectsWithTag ("Ball").Length == 0 && IncreaseTime)
     {
 		StartCoroutine(Boom());
     }
@@ -94,6 +95,7 @@ public void AddScore(float newScoreValue)
  IEnumerator Boom()
     {
 		IncreaseTime=false;
+		UpdateScore();
 		scene.SetActive(false);
 		yield return new WaitForSeconds (2);
 		audiooo.MuteRequested = true;
@@ -112,7 +114,6 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 	totalText.text =  "Total : "+ (score+(Mathf.Round(Seconds*1f)/1f*4f));
 		yield return new WaitForSeconds (1);
 		Star0.SetActive(true);
-		Stars();
 		if(defs > 0 && y1)
 		{
 			Star++;
@@ -127,6 +128,7 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 			Star++;
 			y3 = false;
 		}
+		Stars();
 		if(Star>PlayerPrefs.GetFloat("Star14")){
 		float dds = PlayerPrefs.GetFloat("Star14");
 		PlayerPrefs.SetFloat("Star14", Star);

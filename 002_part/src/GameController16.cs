@@ -30,8 +30,7 @@ public class GameController16 : MonoBehaviour {
     public bool IncreaseTime = true;
     private float Seconds = 55f;
     /// <summary>
-    /// Each flag lets its star be added only once. Boom can run many times because Update starts it
-    /// on every frame while no balls remain.
+    /// Each flag lets its star be added only once until Start sets it again.
     /// </summary>
     public bool ClearBonusAwarded = true, TimeUnderAwarded = true, TimeOverAwarded = true;
 
@@ -41,8 +40,9 @@ public class GameController16 : MonoBehaviour {
         if (IncreaseTime)
         {
             // Inside FixedUpdate, Time.deltaTime is the fixed step, so this counts down game
-            // seconds. Nothing stops it below 0.
+            // seconds, and stops at 0.
             Seconds -= Time.deltaTime;
+            if (Seconds < 0) Seconds = 0;
         }
     }
 
@@ -75,9 +75,8 @@ public class GameController16 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-           // This stays true on every frame after the last ball goes, so a new Boom coroutine
-           // starts each frame.
-           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+           // Boom stops the clock, so it starts once after the last ball goes.
+           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
           {
              StartCoroutine(Boom());
           }
@@ -110,6 +109,7 @@ public class GameController16 : MonoBehaviour {
         // Stopping the clock first freezes Seconds, so the bonus, total and star checks below all
         // read one value.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);   
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -130,9 +130,6 @@ public class GameController16 : MonoBehaviour {
 
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        // Stars() runs before the checks below add to Star, so it shows whatever Star holds at
-        // this moment.
-        Stars();
         
         if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
@@ -141,6 +138,7 @@ public class GameController16 : MonoBehaviour {
         if (Seconds < 20 && TimeUnderAwarded) { Star += 1; TimeUnderAwarded = false; }
 
         if (Seconds > 15 && TimeOverAwarded) { Star += 1; TimeOverAwarded = false; }
+        Stars();
 
         // GetFloat returns 0 for a missing key, so on a first completion any earned star is saved.
         if (Star > PlayerPrefs.GetFloat("Star16"))

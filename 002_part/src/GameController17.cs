@@ -30,7 +30,7 @@ public class GameController17 : MonoBehaviour {
     public bool IncreaseTime = true;
     private float Seconds= 45f;
     /// <summary>
-    /// These flags stop a star from being added twice when Boom is started on consecutive frames.
+    /// These flags stop a star from being added twice until Start sets them again.
     /// </summary>
     public bool ClearBonusAwarded = true, TimeUnderAwarded = true, TimeOverAwarded = true;
 
@@ -39,9 +39,10 @@ public class GameController17 : MonoBehaviour {
         
         if (IncreaseTime)
         {
-            // Time.deltaTime here is the fixed step. Seconds is not clamped, so a late clear can
-            // give a negative bonus: at -2.4 s it is -8.
+            // Time.deltaTime here is the fixed step. Seconds stops at 0, so a late clear gives no
+            // bonus.
             Seconds -= Time.deltaTime;
+            if (Seconds < 0) Seconds = 0;
         }
     }
 
@@ -74,9 +75,8 @@ public class GameController17 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-           // A new Boom starts on every frame while this holds, so Boom's steps are guarded by
-           // flags.
-           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+           // Boom stops the clock, so it starts once while this holds.
+           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
           {
              StartCoroutine(Boom());
           }
@@ -109,6 +109,7 @@ public class GameController17 : MonoBehaviour {
         // Freezing Seconds before the waits keeps the displayed bonus equal to the value the star
         // checks use.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);   
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -129,8 +130,6 @@ public class GameController17 : MonoBehaviour {
 
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        // Star is shown here before this run's checks add to it.
-        Stars();
         
         if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
@@ -139,6 +138,7 @@ public class GameController17 : MonoBehaviour {
         if (Seconds < 20 && TimeUnderAwarded) { Star += 1; TimeUnderAwarded = false; }
 
         if (Seconds > 15 && TimeOverAwarded) { Star += 1; TimeOverAwarded = false; }
+        Stars();
 
         // The best rating only ever rises, since a lower Star leaves the saved value alone.
         if (Star > PlayerPrefs.GetFloat("Star17"))

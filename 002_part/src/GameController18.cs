@@ -30,7 +30,7 @@ public class GameController18 : MonoBehaviour {
     public bool IncreaseTime = true;
     private float Seconds = 65f;
     /// <summary>
-    /// One flag per star keeps repeated Boom runs from adding that star again.
+    /// One flag per star keeps it from being added again until Start sets it.
     /// </summary>
     public bool ClearBonusAwarded = true, TimeUnderAwarded = true, TimeOverAwarded = true;
 
@@ -42,6 +42,7 @@ public class GameController18 : MonoBehaviour {
             // This counts in fixed-step game time. With 65 s to start, Seconds only drops below 20
             // after 45 s of play.
             Seconds -= Time.deltaTime;
+            if (Seconds < 0) Seconds = 0;
         }
     }
 
@@ -73,8 +74,8 @@ public class GameController18 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-           // The condition holds on every later frame too, so Boom is started again each frame.
-           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+           // Boom stops the clock, so it is started once though this holds on later frames.
+           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
           {
              StartCoroutine(Boom());
           }
@@ -107,6 +108,7 @@ public class GameController18 : MonoBehaviour {
     {
         // Halting the clock before any wait fixes the Seconds value used by all later steps.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);   
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -127,8 +129,6 @@ public class GameController18 : MonoBehaviour {
 
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        // The star objects reflect Star before the checks below run.
-        Stars();
         
         if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
@@ -137,6 +137,7 @@ public class GameController18 : MonoBehaviour {
         if (Seconds < 20 && TimeUnderAwarded) { Star += 1; TimeUnderAwarded = false; }
 
         if (Seconds > 15 && TimeOverAwarded) { Star += 1; TimeOverAwarded = false; }
+        Stars();
 
         // A missing Star18 key reads as 0, so the first earned star is stored.
         if (Star > PlayerPrefs.GetFloat("Star18"))

@@ -30,7 +30,7 @@ public class GameController19 : MonoBehaviour {
     public bool IncreaseTime = true;
     private float Seconds = 50f;
     /// <summary>
-    /// Each flag is cleared once its star is given, so a repeat Boom cannot add it again.
+    /// Each flag is cleared once its star is given, so it cannot be added again before Start.
     /// </summary>
     public bool ClearBonusAwarded = true, TimeUnderAwarded= true, TimeOverAwarded= true;
 
@@ -39,8 +39,9 @@ public class GameController19 : MonoBehaviour {
      
         if (IncreaseTime)
         {
-            // Seconds keeps counting while IncreaseTime is true and may go below zero.
+            // Seconds keeps counting while IncreaseTime is true and stops at zero.
             Seconds -= Time.deltaTime;
+            if (Seconds < 0) Seconds = 0;
         }
     }
 
@@ -72,8 +73,8 @@ public class GameController19 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-           // This matches on every frame after the last ball is cleared, starting Boom each time.
-           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+           // Boom stops the clock, so this starts it once after the last ball is cleared.
+           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
           {
              StartCoroutine(Boom());
           }
@@ -104,6 +105,7 @@ public class GameController19 : MonoBehaviour {
     {
         // IncreaseTime is cleared first so later steps see a fixed Seconds.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);   
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -124,8 +126,6 @@ public class GameController19 : MonoBehaviour {
 
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        // This shows Star before the three checks below update it.
-        Stars();
         
         if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
@@ -134,6 +134,7 @@ public class GameController19 : MonoBehaviour {
         if (Seconds < 20 && TimeUnderAwarded) { Star += 1; TimeUnderAwarded = false; }
 
         if (Seconds > 15 && TimeOverAwarded) { Star += 1; TimeOverAwarded = false; }
+        Stars();
 
         // The saved rating is replaced only by a higher Star.
         if (Star > PlayerPrefs.GetFloat("Star19"))

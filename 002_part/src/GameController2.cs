@@ -30,7 +30,7 @@ public class GameController2 : MonoBehaviour {
     public bool IncreaseTime = true;
     private float Seconds =45f;
     /// <summary>
-    /// These guards stop the same star being added on every repeated Boom.
+    /// Each guard lets its star be added once until Start sets it again.
     /// </summary>
     public bool ClearBonusAwarded = true, TimeUnderAwarded = true, TimeOverAwarded = true;
 
@@ -41,6 +41,7 @@ public class GameController2 : MonoBehaviour {
         {
             // In FixedUpdate, deltaTime is the fixed timestep, so Seconds tracks game time.
             Seconds -= Time.deltaTime;
+            if (Seconds < 0) Seconds = 0;
         }
     }
 
@@ -71,8 +72,8 @@ public class GameController2 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-           // Once all balls are gone, this starts a Boom coroutine on every frame.
-           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+           // Once all balls are gone, this starts Boom; Boom stops the clock, so it starts once.
+           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
           {
              StartCoroutine(Boom());
           }
@@ -103,6 +104,7 @@ public class GameController2 : MonoBehaviour {
     {
         // The timer stops before the waits so the bonus and star checks agree.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);   
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -123,8 +125,6 @@ public class GameController2 : MonoBehaviour {
 
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        // Star objects show the value held before this run's checks add to it.
-        Stars();
         
         if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
@@ -132,6 +132,7 @@ public class GameController2 : MonoBehaviour {
         if (Seconds < 20 && TimeUnderAwarded) { Star += 1; TimeUnderAwarded = false; }
 
         if (Seconds > 15 && TimeOverAwarded) { Star += 1; TimeOverAwarded = false; }
+        Stars();
 
         // The key reads 0 when unset, so the first earned star is kept.
         if (Star >PlayerPrefs.GetFloat("Star2"))

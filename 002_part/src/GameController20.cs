@@ -30,7 +30,7 @@ public class GameController20 : MonoBehaviour {
     public bool IncreaseTime = true;
     private float Seconds = 65f;
     /// <summary>
-    /// Each flag is cleared when its star is added, blocking repeats from later Boom runs.
+    /// Each flag is cleared when its star is added, blocking repeats until Start.
     /// </summary>
     public bool ClearBonusAwarded = true, TimeUnderAwarded = true, TimeOverAwarded = true;
 
@@ -39,8 +39,9 @@ public class GameController20 : MonoBehaviour {
         
         if (IncreaseTime)
         {
-            // Counting happens in fixed steps and is not clamped at zero.
+            // Counting happens in fixed steps and stops at zero.
             Seconds -= Time.deltaTime;
+            if (Seconds < 0) Seconds = 0;
         }
     }
 
@@ -72,8 +73,8 @@ public class GameController20 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
         
-           // This holds on every frame after the clear, so Boom is started repeatedly.
-           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+           // Boom stops the clock, so it is started once after the clear.
+           if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
           {
              StartCoroutine(Boom());
           }
@@ -104,6 +105,7 @@ public class GameController20 : MonoBehaviour {
     {
         // Freezing Seconds first keeps the shown bonus and star checks consistent.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);   
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -124,8 +126,6 @@ public class GameController20 : MonoBehaviour {
 
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        // This displays Star as it is before the checks below.
-        Stars();
         
         if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
@@ -134,6 +134,7 @@ public class GameController20 : MonoBehaviour {
         if (Seconds < 20 && TimeUnderAwarded) { Star += 1; TimeUnderAwarded = false; }
 
         if (Seconds > 15 && TimeOverAwarded) { Star += 1; TimeOverAwarded = false; }
+        Stars();
 
         // The saved rating only rises.
         if (Star > PlayerPrefs.GetFloat("Star20"))

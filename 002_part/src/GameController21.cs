@@ -36,6 +36,7 @@ public class GameController21 : MonoBehaviour {
         if (IncreaseTime)
         {
             Seconds -= Time.deltaTime;
+            if (Seconds < 0) Seconds = 0;
         }
     }
 
@@ -63,7 +64,7 @@ public class GameController21 : MonoBehaviour {
 	void Update () {
         
            // Length is an int, so "<= 0.1" is true only when it is 0.
-           if (GameObject.FindGameObjectsWithTag("Ball").Length <= 0.1)
+           if (GameObject.FindGameObjectsWithTag("Ball").Length <= 0.1 && IncreaseTime)
            {
              StartCoroutine(Boom());
            }
@@ -93,6 +94,7 @@ public class GameController21 : MonoBehaviour {
     {
         // Stopping the clock first fixes Seconds for the bonus and star checks.
         IncreaseTime = false;
+        UpdateScore();
         yield return new WaitForSeconds(2f);
         Control.SetActive(false);
         Complete.SetActive(true);
@@ -106,10 +108,7 @@ public class GameController21 : MonoBehaviour {
         totalText.text = "Total : " + (score +  Mathf.Round(Seconds * 1f) / 1f * 4f);
 
         yield return new WaitForSeconds(1f);
-        // This shows Star before the checks below add to it.
-        Stars();
-        
-        // With no once-only flags, every Boom run that reaches these lines adds to Star again.
+        // Boom runs once, as it stops the clock, so each check adds to Star once.
         if (score > 30) { Star += 1; }
        
         // Between 15 and 25 seconds both time checks add. At 20 s with a score of 35, Star gains
@@ -117,6 +116,7 @@ public class GameController21 : MonoBehaviour {
         if (Seconds < 25) { Star += 1; }
 
         if (Seconds > 15) { Star += 1; }
+        Stars();
 
         yield return new WaitForSeconds(2f);
         Next.SetActive(true);

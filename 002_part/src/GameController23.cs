@@ -23,6 +23,7 @@ public class GameController23 : MonoBehaviour
     {
         if (IncreaseTime)
             Seconds -= Time.deltaTime;
+        if (Seconds < 0) Seconds = 0;
     }
 
     public static bool res = true;
@@ -43,7 +44,7 @@ public class GameController23 : MonoBehaviour
 
     void Update()
     {
-        if (GameObject.FindGameObjectsWithTag("Ball").Length <= 0.1f)
+        if (GameObject.FindGameObjectsWithTag("Ball").Length <= 0.1f && IncreaseTime)
         {
             StartCoroutine(Boom());
         }
@@ -70,6 +71,7 @@ public class GameController23 : MonoBehaviour
     IEnumerator Boom()
     {
         IncreaseTime = false;
+        UpdateScore();
         yield return new WaitForSeconds(2f);
         Control.SetActive(false);
         Complete.SetActive(true);
@@ -82,7 +84,6 @@ public class GameController23 : MonoBehaviour
         yield return new WaitForSeconds(1f);
         totalText.text = "Total : " + (score + Mathf.Round(Seconds * 1f) / 1f * 4);
         yield return new WaitForSeconds(1f);
-        Stars();
         if (score > 30)
         {
             Star++;
@@ -95,6 +96,7 @@ public class GameController23 : MonoBehaviour
         {
             Star++;
         }
+        Stars();
         yield return new WaitForSeconds(2f);
         Next.SetActive(true);
         Quit.SetActive(true);

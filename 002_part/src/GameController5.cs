@@ -32,6 +32,7 @@ public class GameController5 : MonoBehaviour
     {
         if (IncreaseTime)
             Seconds -= Time.deltaTime;
+        if (Seconds < 0) Seconds = 0;
     }
 
     public static bool res = true;
@@ -56,7 +57,7 @@ public class GameController5 : MonoBehaviour
 
     void Update()
     {
-        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
         {
             StartCoroutine(Boom());
         }
@@ -83,6 +84,7 @@ public class GameController5 : MonoBehaviour
     IEnumerator Boom()
     {
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -101,7 +103,6 @@ public class GameController5 : MonoBehaviour
         totalText.text = "Total : " + (score + Mathf.Round(Seconds * 1f) / 1f * 4);
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        Stars();
         if (defs > 0 && y1)
         {
             Star++;
@@ -117,6 +118,7 @@ public class GameController5 : MonoBehaviour
             Star++;
             y3 = false;
         }
+        Stars();
         if (Star > PlayerPrefs.GetFloat("Star5"))
         {
             float Stars = PlayerPrefs.GetFloat("Star5");

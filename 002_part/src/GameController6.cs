@@ -41,8 +41,7 @@ public class GameController6 : MonoBehaviour
     private static float Star = 0;
     public bool IncreaseTime = true;
     /// <summary>
-    /// Remaining time; nothing holds it at zero, so a level that runs past it gives a negative
-    /// bonus in the formulas below.
+    /// Remaining time; FixedUpdate holds it at zero, so the bonus below is never negative.
     /// </summary>
     private float Seconds = 50;
     public bool FirstStarEarned = true;
@@ -56,6 +55,7 @@ public class GameController6 : MonoBehaviour
         // it stops once Boom clears IncreaseTime.
         if (IncreaseTime)
             Seconds -= Time.deltaTime;
+        if (Seconds < 0) Seconds = 0;
     }
     void Start()
     {
@@ -82,7 +82,7 @@ public class GameController6 : MonoBehaviour
     }
     void Update()
     {
-        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
         {
             StartCoroutine(Boom());
         }
@@ -113,6 +113,7 @@ public class GameController6 : MonoBehaviour
         // The clock stops first, so the bonus, total and star checks below all read the same
         // Seconds.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -132,7 +133,6 @@ public class GameController6 : MonoBehaviour
         totalText.text = "Total : " + (score + (Mathf.Round(Seconds * 1f) / 1f) * 4);
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        Stars();
         // Each flag lets its star be counted at most once until Start sets it true again.
         if (defs > 0 && FirstStarEarned == true)
         {
@@ -151,6 +151,7 @@ public class GameController6 : MonoBehaviour
             Star++;
             ThirdStarEarned = false;
         }
+        Stars();
 
         // The saved star count is only ever raised, never lowered.
         if (Star > PlayerPrefs.GetFloat("Star6"))

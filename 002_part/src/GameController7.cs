@@ -41,7 +41,7 @@ public class GameController7 : MonoBehaviour
     private static float Star = 0;
     public bool IncreaseTime = true;
     /// <summary>
-    /// Countdown value; it is not clamped, so it can pass below zero and make the bonus negative.
+    /// Remaining time; FixedUpdate holds it at zero, so the bonus below is never negative.
     /// </summary>
     private float Seconds = 50;
     public bool FirstStarEarned = true;
@@ -55,6 +55,7 @@ public class GameController7 : MonoBehaviour
         // sets IncreaseTime false.
         if (IncreaseTime)
             Seconds -= Time.deltaTime;
+        if (Seconds < 0) Seconds = 0;
     }
     void Start()
     {
@@ -80,7 +81,7 @@ public class GameController7 : MonoBehaviour
     }
     void Update()
     {
-        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
         {
             StartCoroutine(Boom());
         }
@@ -110,6 +111,7 @@ public class GameController7 : MonoBehaviour
     {
         // Freezing the clock first keeps the bonus, total and star tests on one Seconds value.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -129,7 +131,6 @@ public class GameController7 : MonoBehaviour
         totalText.text = "Total : " + (score + (Mathf.Round(Seconds * 1f) / 1f) * 4);
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        Stars();
         // Each flag stops its star from being added twice until Start resets it.
         if (defs > 0 && FirstStarEarned == true)
         {
@@ -148,6 +149,7 @@ public class GameController7 : MonoBehaviour
             Star++;
             ThirdStarEarned = false;
         }
+        Stars();
 
         // The stored count only goes up.
         if (Star > PlayerPrefs.GetFloat("Star7"))

@@ -41,7 +41,7 @@ public class GameController8 : MonoBehaviour
     private static float Star = 0;
     public bool IncreaseTime = true;
     /// <summary>
-    /// Time left; it is not clamped at zero, so an overrun makes the bonus formulas negative.
+    /// Remaining time; FixedUpdate holds it at zero, so the bonus below is never negative.
     /// </summary>
     private float Seconds = 70;
     public bool FirstStarEarned = true;
@@ -54,6 +54,7 @@ public class GameController8 : MonoBehaviour
         // IncreaseTime goes false.
         if (IncreaseTime)
             Seconds -= Time.deltaTime;
+        if (Seconds < 0) Seconds = 0;
     }
     void Start()
     {
@@ -80,7 +81,7 @@ public class GameController8 : MonoBehaviour
     }
     void Update()
     {
-        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
         {
             StartCoroutine(Boom());
         }
@@ -111,6 +112,7 @@ public class GameController8 : MonoBehaviour
         // The timer stops before anything is shown, so the bonus and star checks use one fixed
         // Seconds.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -130,7 +132,6 @@ public class GameController8 : MonoBehaviour
         totalText.text = "Total : " + (score + (Mathf.Round(Seconds * 1f) / 1f) * 4);
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        Stars();
         // The flags let each star be added at most once until Start sets them again.
         if (defs > 0 && FirstStarEarned == true)
         {
@@ -149,6 +150,7 @@ public class GameController8 : MonoBehaviour
             Star++;
             ThirdStarEarned = false;
         }
+        Stars();
 
         // Only a higher count overwrites the stored one.
         if (Star > PlayerPrefs.GetFloat("Star8"))

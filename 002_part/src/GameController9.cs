@@ -41,7 +41,7 @@ public class GameController9 : MonoBehaviour
     private static float Star = 0;
     public bool IncreaseTime = true;
     /// <summary>
-    /// Seconds left; it is never clamped, so it can go negative and take the bonus with it.
+    /// Remaining time; FixedUpdate holds it at zero, so the bonus below is never negative.
     /// </summary>
     private float Seconds = 65;
     public bool FirstStarEarned = true;
@@ -54,6 +54,7 @@ public class GameController9 : MonoBehaviour
         // Boom stops it.
         if (IncreaseTime)
             Seconds -= Time.deltaTime;
+        if (Seconds < 0) Seconds = 0;
     }
     void Start()
     {
@@ -79,7 +80,7 @@ public class GameController9 : MonoBehaviour
     }
     void Update()
     {
-        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0)
+        if (GameObject.FindGameObjectsWithTag("Ball").Length == 0 && IncreaseTime)
         {
             StartCoroutine(Boom());
         }
@@ -109,6 +110,7 @@ public class GameController9 : MonoBehaviour
     {
         // The clock is frozen first so the shown bonus and the star tests agree.
         IncreaseTime = false;
+        UpdateScore();
         scene.SetActive(false);
         yield return new WaitForSeconds(2f);
         audiooo.MuteRequested = true;
@@ -128,7 +130,6 @@ public class GameController9 : MonoBehaviour
         totalText.text = "Total : " + (score + (Mathf.Round(Seconds * 1f) / 1f) * 4);
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        Stars();
         // Each flag lets its star count once until Start resets it.
         if (defs > 0 && FirstStarEarned == true)
         {
@@ -147,6 +148,7 @@ public class GameController9 : MonoBehaviour
             Star++;
             ThirdStarEarned = false;
         }
+        Stars();
 
         // The saved count is replaced only by a larger one.
         if (Star > PlayerPrefs.GetFloat("Star9"))

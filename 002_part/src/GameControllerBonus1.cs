@@ -36,7 +36,7 @@ public class GameControllerBonus1 : MonoBehaviour
     void Update()
     {
         scoreText.text = "Score : " + score;
-        if (Seconds < 0.5)
+        if (Seconds < 0.5 && IncreaseTime)
         {
             StartCoroutine(Boom());
         }

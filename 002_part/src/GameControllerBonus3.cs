@@ -42,7 +42,7 @@ public class GameControllerBonus3 : MonoBehaviour
     void Update()
     {
 
-        if (Seconds < 0.1)
+        if (Seconds < 0.1 && IncreaseTime)
         {
             StartCoroutine(Boom());
         }

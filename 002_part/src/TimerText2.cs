@@ -1,6 +1,6 @@
 /*
- * Takes one frame's time off TSeconds when the TimesUp texture is hidden, and reloads the current
- * level once the value is below 0.30. It writes the rounded value to the "TimerText2" object.
+ * Each frame takes the frame's time off TSeconds while the TimesUp texture is hidden, and reloads the
+ * current level once the value is below 0.30. It writes the rounded value to the "TimerText2" object.
  */
 using UnityEngine;
 
@@ -9,7 +9,7 @@ public class TimerText2 : MonoBehaviour {
 	public GameObject TimesUp;
 	public float TSeconds = 3f;
 	
-	void Start()
+	void Update()
 	{
 		if (!TimesUp.guiTexture.enabled)
 						TSeconds -= Time.deltaTime;

@@ -1,12 +1,14 @@
 /*
- * When a Ball-tagged object collides, clears Firelazer.readynow for two seconds, then sets it
- * back.
+ * When a Ball-tagged object collides, clears Firelazer.readynow until two seconds after the last
+ * such hit, then sets it back.
  */
 using UnityEngine;
 using System.Collections;
 
 public class fireweak : MonoBehaviour 
 {
+	private int hits;
+
 	void OnCollisionEnter(Collision col)
 	{
 		if (col.gameObject.tag == "Ball")
@@ -18,8 +20,9 @@ public class fireweak : MonoBehaviour
 	IEnumerator amk()
 	{		
 		Firelazer.readynow = false;
-		// Each hit starts its own coroutine, so the first to finish restores the flag.
+		hits++;
 		yield return new WaitForSeconds(2);
+		if (--hits > 0) yield break;
 		Firelazer.readynow = true;
 	}
 }

@@ -151,6 +151,27 @@ public class ComboTests : SceneTest
 	}
 
 	[Fact]
+	public void ASpendAfterAnEndedLockGetsItsFullLockOnEachCounter()
+	{
+		Counter();
+		Make("combofun").AddComponent<combofun>().Fill(typeof(Collider), typeof(Renderer));
+		Make("combostart").AddComponent<combostart>().Fill(typeof(Collider), typeof(Renderer));
+		Host.Frame();
+		for (int spend = 0; spend < 2; spend++)
+		{
+			Click(Make("PbonusOnly").AddComponent<PbonusOnly>());
+			Click(Make("Ponly").AddComponent<pbonusonlyfun>());
+			combostart.PbonusOnly = true;
+			combostart.X3Bool = false;
+			Host.Run(spend == 0 ? 10.5f : 2f);
+		}
+		Assert.True(combo.PbonusOnly && combofun.PbonusOnly && combostart.PbonusOnly);
+		Assert.False(combo.X3Bool || combofun.X3Bool || combostart.X3Bool);
+		Host.Run(8.1f);
+		Assert.True(combo.X3Bool && combofun.X3Bool && combostart.X3Bool);
+	}
+
+	[Fact]
 	public void OnlyAShownAndUnlockedSpendIconCanBeClicked()
 	{
 		combo counter = Counter();

@@ -176,9 +176,11 @@ public class CountdownTests : SceneTest
 		Host.Frame();
 		GUIText last = Make("TimerText2").AddComponent<GUIText>();
 		TimerText2 reload = Make("Timer2").AddComponent<TimerText2>().Fill(typeof(GUITexture));
-		reload.TSeconds = 0.3f;
 		reload.TimesUp.guiTexture.enabled = false;
-		Host.Frame();
+		Host.Run(1f);
+		Assert.Equal("2", last.text);
+		Assert.NotEmpty(Host.Scene);
+		Host.Run(1.72f);
 		Assert.Equal("0", last.text);
 		Assert.Equal(7, Application.loadedLevel);
 		Assert.Empty(Host.Scene);
@@ -198,6 +200,11 @@ public class CountdownTests : SceneTest
 		Host.Run(0.2f);
 		Assert.True(menu.Parch.guiTexture.enabled && menu.Fix.guiTexture.enabled && menu.GoText.guiText.enabled);
 		Assert.Equal(0f, Time.timeScale);
+		// Continue on the stopped panel sets time going and loads the next level.
+		Click(Make("Continue").AddComponent<Contunie>());
+		Host.Run(0.6f);
+		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(1f, Time.timeScale);
 	}
 
 	[Fact]

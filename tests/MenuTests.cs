@@ -105,6 +105,9 @@ public class MenuTests : SceneTest
 		Assert.Equal(Color.black, plain.renderer.material.color);
 		Host.Touches = new[] { new Touch { position = new Vector2(208f, 240f), phase = TouchPhase.Moved } };
 		Host.Frame();
+		Assert.Equal(Color.green, plain.renderer.material.color);
+		Host.Touches = new Touch[0];
+		Host.Run(1f);
 		Assert.Equal(Color.white, plain.renderer.material.color);
 	}
 
@@ -155,10 +158,12 @@ public class MenuTests : SceneTest
 		Host.Frame();
 		Assert.Equal(5, Application.loadedLevel);
 		HealthControl.LIVES = 2;
+		Time.timeScale = 0f;
 		Click(Make("Lose").AddComponent<LoseLivesLoadLevel>());
 		Host.Run(0.6f);
 		Assert.Equal(0, HealthControl.LIVES);
 		Assert.Equal(2, Application.loadedLevel);
+		Time.timeScale = 0f;
 		Click(Make("Continue").AddComponent<Contunie>());
 		Host.Run(0.6f);
 		Assert.Equal(3, HealthControl.LIVES);

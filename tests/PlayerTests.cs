@@ -151,6 +151,8 @@ public class PlayerTests : SceneTest
 		fire.gameObject.AddComponent<fireweak>();
 		Host.Frame();
 		Host.Collide(fire.gameObject, Make("Ball", "Ball"));
+		Host.Run(1f);
+		Host.Collide(fire.gameObject, Make("Ball", "Ball"));
 		Host.Touches = new[] { Touch(400f, 48f) };
 		Host.Run(1.9f);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("Bomb"));
@@ -251,6 +253,14 @@ public class PlayerTests : SceneTest
 		Assert.True(delay.DSObject.activeSelf && !delay.FireObject.activeSelf);
 		Host.Run(0.2f);
 		Assert.True(!delay.DSObject.activeSelf && delay.FireObject.activeSelf);
+		// A second pickup while the first one runs lasts its own full time.
+		Host.Collide(delay.gameObject, Make("ds", "DoubleShot"));
+		Host.Run(20f);
+		Host.Collide(delay.gameObject, Make("ds", "DoubleShot"));
+		Host.Run(10f);
+		Assert.True(delay.DSObject.activeSelf && !delay.FireObject.activeSelf);
+		Host.Run(15.1f);
+		Assert.True(!delay.DSObject.activeSelf && delay.FireObject.activeSelf);
 	}
 
 	[Fact]
@@ -264,7 +274,12 @@ public class PlayerTests : SceneTest
 		Assert.Equal(0.45f, bonus.Lives1.renderer.material.color.a);
 		Assert.Equal("ground2", zone.UpEdge.tag);
 		Assert.Equal("Untagged", zone.Plat1.tag);
-		Host.Run(10.1f);
+		Host.Run(5f);
+		Host.Collide(bonus.gameObject, Make("g", "Gravity"));
+		Host.Run(5.1f);
+		Assert.Equal(15f, Physics.gravity.y);
+		Assert.Equal("ground2", zone.UpEdge.tag);
+		Host.Run(5f);
 		Assert.Equal(-15f, Physics.gravity.y);
 		Assert.Equal(0.99f, bonus.Timer.renderer.material.color.a);
 		Assert.Equal("ground", zone.Plat4.tag);
@@ -373,10 +388,12 @@ public class PlayerTests : SceneTest
 		Assert.Equal(1, HealthControl.LIVES);
 		Assert.True(Angel.ACAC && angel.audio.enabled);
 		Assert.False(angel.contleft.collider.enabled || angel.pause.collider.enabled);
-		Assert.Contains("depdead", angel.GetComponent<Animator>().triggers);
+		Assert.Single(angel.GetComponent<Animator>().triggers, "depdead");
 		Host.Run(4f);
 		Assert.True(angel.Restart.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
+		Host.Run(1f);
+		Assert.Single(angel.GetComponent<Animator>().triggers, "depdead");
 		Click(restart);
 		Assert.Empty(Host.Scene);
 		Assert.Equal(4, Application.loadedLevel);
@@ -403,6 +420,11 @@ public class PlayerTests : SceneTest
 		Assert.Equal(0, Angelee.AngelState);
 		Assert.Equal("Player", taco.tag);
 		Assert.False(angel.fire.collider.enabled);
+		HealthControl.LIVES = 3;
+		Angelee.dead = true;
+		Host.Run(1f);
+		Assert.Single(taco.GetComponent<Animator>().triggers, "depdead");
+		Assert.Equal(2, HealthControl.LIVES);
 
 		WeakHoverFlash flash = Make("Weak").AddComponent<WeakHoverFlash>().Fill(typeof(Renderer));
 		flash.gameObject.SendMessage("OnMouseEnter");
@@ -442,6 +464,9 @@ public class PlayerTests : SceneTest
 		Assert.True(health.GameOver.activeSelf && health.Spepper.activeSelf);
 		Assert.Equal("Score : 120", health.gameoverTextt.text);
 		Assert.Equal(0f, Time.timeScale);
+		Angel.Deads = false;
+		Host.Frame();
+		Assert.False(Angel.Deads);
 	}
 
 	[Fact]

@@ -1,6 +1,6 @@
 /*
  * Uses the same touch count and first-touch raycast against its own collider as the red menu item.
- * On a hit, it sets the material green and then white within the same Update.
+ * On a hit, it sets the material green, and white again a second later.
  */
 using UnityEngine;
 using System.Collections;
@@ -24,8 +24,7 @@ public class menugreen : MonoBehaviour {
 			if (collider.Raycast (ray, out hit, 1000.0F))
 			{
 				renderer.material.color = Color.green;
-				Colorss();
-				renderer.material.color = Color.white;
+				StartCoroutine(Colorss());
 			}
 			
 			
@@ -35,11 +34,12 @@ public class menugreen : MonoBehaviour {
 		
 		
 	/// <summary>
-	/// The only step is a one-second wait.
+	/// Sets the material back to white after a one-second wait.
 	/// </summary>
 	IEnumerator Colorss (){
 		
 		yield return new WaitForSeconds(1.0f);
+		renderer.material.color = Color.white;
 		
 	}
 }

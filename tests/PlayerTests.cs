@@ -389,7 +389,10 @@ public class PlayerTests : SceneTest
 		Assert.True(Angel.ACAC && angel.audio.enabled);
 		Assert.False(angel.contleft.collider.enabled || angel.pause.collider.enabled);
 		Assert.Single(angel.GetComponent<Animator>().triggers, "depdead");
-		Host.Run(4f);
+		Host.Run(3.1f);
+		Assert.False(angel.fire.collider.enabled || angel.fire2.collider.enabled);
+		Assert.Equal(13, angel.gameObject.layer);
+		Host.Run(0.9f);
 		Assert.True(angel.Restart.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
 		Host.Run(1f);

@@ -91,6 +91,7 @@ public class Angel : MonoBehaviour {
 			fire.collider.enabled = false;
 			fire2.collider.enabled = false;
 						yield return new WaitForSeconds (2);
+						if (!DecLife) yield break;
 						gameObject.layer = 16;
 			fire.renderer.material.color = new Color(0.99f,0.99f,0.99f, 0.99f);
 			fire2.renderer.material.color = new Color(0.99f,0.99f,0.99f, 0.99f);

@@ -10,13 +10,3 @@ public class nextSucces : MonoBehaviour {
 		
 	}
 }
-public class nextfail : MonoBehaviour {
-
-	 
-	void OnMouseUp () {
-		
-		Time.timeScale=1;
-		
-		
-	}
-}

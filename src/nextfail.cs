@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class nextfail : MonoBehaviour {
+
+	 
+	void OnMouseUp () {
+		
+		Time.timeScale=1;
+		
+		
+	}
+}

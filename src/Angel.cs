@@ -37,7 +37,6 @@ public class Angel : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		bool yes = true;
 		switch (Defense) {
 		case 4:Defense = 3;
 			break;
@@ -59,7 +58,7 @@ public class Angel : MonoBehaviour {
 			break;
 		}
 		
-		if (Deads == yes) 
+		if (Deads) 
 
 		{anim = GetComponent("Animator") as Animator;
 
@@ -67,7 +66,7 @@ public class Angel : MonoBehaviour {
 			Deads = false;
 		}
 		
-		if (ACAC == yes) {audio.enabled = true;}
+		if (ACAC) {audio.enabled = true;}
 		
 	}
 	void FixedUpdate() 
@@ -139,8 +138,7 @@ public class Angel : MonoBehaviour {
 	void Pofsy()
 
 	{
-		bool yes = true;
-		if (DecLife == yes) 
+		if (DecLife) 
 			 {
 			HealthControl.LIVES -= 1;
 			DecLife = false;

@@ -34,7 +34,6 @@ public GameObject Open;
 	
 	void Update ()
 	{
-		const bool y = true;
 		 switch(AngelState)
 			{
 				case 3:
@@ -59,7 +58,7 @@ public GameObject Open;
 					AngelState = 0;
 					break;
 			}
-		if (Deads == y) 
+		if (Deads) 
 		{
 			anim = GetComponent("Animator") as Animator;
 			anim.SetTrigger("depdead");
@@ -93,8 +92,7 @@ IEnumerator OnCollisionEnter (Collision col)
 }
  	void LateUpdate ()
  	{
-		const bool x = true;
-		 if (dead == x && DecLife == x) 
+		 if (dead && DecLife) 
 		{
 		Pofsy();
 		StartCoroutine(Pofys());
@@ -129,8 +127,7 @@ IEnumerator Pofys()
 }
 	public void Pofsy()
 	{
-		const bool x = true;
-		if (DecLife == x)
+		if (DecLife)
 		{
 			HealthControl.LIVES -=1;
 			DecLife = false;

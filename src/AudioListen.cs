@@ -10,14 +10,13 @@ public class AudioListen : MonoBehaviour {
 		AudList2 = false;
 	}
 	void Update () {
-			bool As = true;
-			if (AudList == As) 
+			if (AudList) 
 			{
 				AudioListener.pause = true;
 				AudioListener.volume = 0;
 				AudList = false;
 			}
-			if (AudList2 == As) 
+			if (AudList2) 
 			{
 				AudioListener.pause = false;
 				AudioListener.volume = 1;

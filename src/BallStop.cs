@@ -10,8 +10,7 @@ public class BallStop : MonoBehaviour {
 
 	}
 	void Update () {
-		bool As = true;
-		if (Stop == As) 
+		if (Stop) 
 		{
 			Obje.rigidbody.isKinematic = true;
 			Stop = false;

@@ -6,8 +6,7 @@ public class BallStop1 : MonoBehaviour {
 	
 
 	void Update () {
-		bool As = true;
-		if (Stop == As) 
+		if (Stop) 
 		{
 			gameObject.rigidbody.isKinematic = true;
 			Stop = false;

@@ -31,9 +31,8 @@ public class bonusstagetime : MonoBehaviour {
 	void Update () {
 		
 		
-		bool ace= true;
 		if (!(Seconds<=0)){ 
-			if (IncreaseTime == ace){
+			if (IncreaseTime){
 			Seconds -= Time.deltaTime; } 	
 				zaman.text = Seconds.ToString("f0");
 		}

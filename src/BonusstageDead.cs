@@ -29,8 +29,7 @@ public class BonusstageDead : MonoBehaviour {
 	
 	void Update (){
 		
-		bool ac= true;
-		if( ACACC == ac) audio.enabled=true;
+		if( ACACC) audio.enabled=true;
 	}
 	
 	IEnumerator OnCollisionEnter (Collision col){

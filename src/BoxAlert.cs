@@ -9,8 +9,7 @@ public class BoxAlert : MonoBehaviour {
 			AlertRequested = false;
 		}
 		void Update () {
-			bool As = true;
-		 	if (AlertRequested == As)
+		 	if (AlertRequested)
 	     	StartCoroutine (FlashSoundRoutine ());
 
 		}

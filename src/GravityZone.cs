@@ -29,8 +29,7 @@ public class GravityZone : MonoBehaviour {
 	
 	IEnumerator Gravity()
 	{
-		bool yes = true;
-		if (Gravitty == yes)
+		if (Gravitty)
 		{
 			UpEdge.transform.tag ="ground2";
 			Plat1.transform.tag ="Untagged";

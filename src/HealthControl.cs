@@ -53,7 +53,6 @@ lifeweak = false;
 
  void  Update ()
  {
-	const bool y = true;
 	switch(LIVES)
 	{
 			case 9:
@@ -146,7 +145,7 @@ lifeweak = false;
 					LIVES = 0;
 					break;
 	}
-	if (lifeweak == y)
+	if (lifeweak)
 	Poyss();
  }
 

@@ -22,23 +22,22 @@ public class audiooo : MonoBehaviour
 
     public void Update()
     {
-        bool q = true;
-        if (DisableAudioRequested == q)
+        if (DisableAudioRequested)
         {
             audio.enabled = false;
             DisableAudioRequested = false;
         }
-        if (ACvol == q)
+        if (ACvol)
         {
             audio.volume = audio.volume - 0.1f;
             ACvol = false;
         }
-        if (ACvolup == q)
+        if (ACvolup)
         {
             audio.volume = audio.volume + 0.1f;
             ACvolup = false;
         }
-        if (MuteRequested == q)
+        if (MuteRequested)
         {
             audio.mute = true;
             MuteRequested = false;

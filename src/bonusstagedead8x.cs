@@ -33,8 +33,7 @@ public class bonusstagedead8x : MonoBehaviour {
 	
 	void Update (){
 		
-		bool ac= true;
-		if( ACACC == ac) audio.enabled=true;
+		if( ACACC) audio.enabled=true;
 	}
 	
 	IEnumerator OnCollisionEnter (Collision col){

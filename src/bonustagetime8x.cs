@@ -29,9 +29,8 @@ public class bonustagetime8x : MonoBehaviour {
 	void Update () {
 		
 		
-		bool ace= true;
 		if (!(Seconds<=0)){ 
-			if (IncreaseTime == ace){
+			if (IncreaseTime){
 			Seconds -= Time.deltaTime; } 	
 				zaman.text = Seconds.ToString("f0");
 		}

@@ -63,17 +63,16 @@ void Start (){
 
 void Update () {
 	
-	   bool bools = true;
-	   if (PbonusOnly == bools && !pofsRunning) StartCoroutine( Pofs()  );
-	   if (LbonusOnly == bools && !pofs2Running) StartCoroutine( Pofs2() );
-	   if (SPbonusOnly == bools && !pofs3Running) StartCoroutine( Pofs3() );
+	   if (PbonusOnly && !pofsRunning) StartCoroutine( Pofs()  );
+	   if (LbonusOnly && !pofs2Running) StartCoroutine( Pofs2() );
+	   if (SPbonusOnly && !pofs3Running) StartCoroutine( Pofs3() );
 	
-	   if (x9Lbonus == bools && !pofs4Running) StartCoroutine( Pofs4() );
-	   if (x9Pbonus == bools && !pofs5Running) StartCoroutine( Pofs5() );
+	   if (x9Lbonus && !pofs4Running) StartCoroutine( Pofs4() );
+	   if (x9Pbonus && !pofs5Running) StartCoroutine( Pofs5() );
 	   
-	   if (x6Pbonus == bools && !pofs6Running) StartCoroutine( Pofs6() );
+	   if (x6Pbonus && !pofs6Running) StartCoroutine( Pofs6() );
 	
-	   if (Ready == bools) { Seconds=1.5f; Combo++; Ready = false; 
+	   if (Ready) { Seconds=1.5f; Combo++; Ready = false; 
 		   
 		                 
 						 Maky();
@@ -123,7 +122,6 @@ void Update () {
 }
 
 public void Maky() {
-bool y = true;
 switch ( Combo )
     {
         case 2:
@@ -134,7 +132,7 @@ switch ( Combo )
 		anim = GetComponent("Animator") as Animator;
 		anim.SetTrigger("Combo3");
 		
-		 if (X3Bool == y ){  ComboX = ComboX + 3; X3Bool = false; }
+		 if (X3Bool ){  ComboX = ComboX + 3; X3Bool = false; }
 		 if (X3Bool == false ){ ComboX = ComboX + 0;  }
 		 
         break;
@@ -151,7 +149,7 @@ switch ( Combo )
 		anim.SetTrigger("Combo6");
 		
 		
-		 if (X6Bool == y ){  ComboX = ComboX + 3; X6Bool = false; }
+		 if (X6Bool ){  ComboX = ComboX + 3; X6Bool = false; }
 		 if (X6Bool == false ){ ComboX = ComboX + 0;  }
 		
         break;
@@ -167,7 +165,7 @@ switch ( Combo )
 		anim = GetComponent("Animator") as Animator;
 		anim.SetTrigger("Combo9");
 		
-		   if (X9Bool == y ){  ComboX = ComboX + 3; X9Bool = false; }
+		   if (X9Bool ){  ComboX = ComboX + 3; X9Bool = false; }
 		   if (X9Bool == false ){ ComboX = ComboX + 0;  }
 		
         break;

@@ -28,8 +28,7 @@ public class lwl20bonusstagedead : MonoBehaviour {
 	
 	void Update (){
 		
-		bool ac= true;
-		if( ACACC == ac) audio.enabled=true;
+		if( ACACC) audio.enabled=true;
 	}
 	
 	IEnumerator OnCollisionEnter (Collision col){

@@ -30,10 +30,9 @@ IEnumerator Start ()
 	
 	void  Update()
 		{
-			const bool x = true;
 			if (!(Seconds <=0))
 					{
-						if (IncreaseTime == x)
+						if (IncreaseTime)
 						Seconds -= Time.deltaTime;
 						zaman.text=Seconds.ToString("f0");
 						if (!(GameObject.FindGameObjectsWithTag("Ball").Length > 0.1f))
@@ -47,8 +46,7 @@ IEnumerator Start ()
 		}
 	void FixedUpdate ()
 	{
-		const bool x = true;
-		if (!(Seconds >=0.5f) && HpDec == x)
+		if (!(Seconds >=0.5f) && HpDec)
 		{
 		HealthControl.LIVES -=1;
 		HpDec = false;

@@ -46,12 +46,11 @@ public class timeuprestartfun : MonoBehaviour {
 			SpawnPrefabs[14] = prefab15;
 	}
 		void Update () {
-				bool Ac = true;
-			if (IncreaseTime == Ac) 
+			if (IncreaseTime) 
 			Seconds += Time.deltaTime;
 	
 			Times.text = Seconds.ToString("f0");
-			if (GameObject.FindGameObjectsWithTag ("Ball").Length <= 2 && IncreaseTime2 == Ac)
+			if (GameObject.FindGameObjectsWithTag ("Ball").Length <= 2 && IncreaseTime2)
 			{
 				Vector3 pos = new Vector3(Random.Range(-14, 14), 12, 0);
 	  			GameObject fre = (GameObject)Instantiate(SpawnPrefabs[Random.Range(0,15)], pos, Quaternion.identity);

@@ -23,8 +23,7 @@ public GameObject Plat;
 void Update (){	
 	
 	if (!(Plat.transform.position.y <= 0)) {
-	int b = 0;
-	Plat.transform.position = new Vector3( Plat.transform.position.x, b,  Plat.transform.position.z);
+	Plat.transform.position = new Vector3( Plat.transform.position.x, 0,  Plat.transform.position.z);
 	  }
 	
 	

@@ -23,8 +23,7 @@ public GameObject Plat;
 void Update (){	
 	
 	if (!(Plat.transform.position.y <= 4)) {
-	int b = 4;
-	Plat.transform.position = new Vector3( Plat.transform.position.x, b,  Plat.transform.position.z);
+	Plat.transform.position = new Vector3( Plat.transform.position.x, 4,  Plat.transform.position.z);
 	  }
 	
 	

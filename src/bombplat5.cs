@@ -41,9 +41,8 @@ public class bombplat5: MonoBehaviour {
 	{
 		if (!(this.Plat.transform.position.y <= 5))
 		{
-			var x = 5;
 			Vector3 y = this.Plat.transform.position;
-			y.y = x;
+			y.y = 5;
 			Plat.transform.position = y;
 		}
 	}

@@ -41,9 +41,8 @@ public class bombplat6: MonoBehaviour {
 	{
 		if (!(this.Plat.transform.position.y <= 6))
 		{
-			var x = 6;
 			Vector3 y = this.Plat.transform.position;
-			y.y = x;
+			y.y = 6;
 			Plat.transform.position = y;
 		}
 	}

@@ -48,32 +48,31 @@ public class combofun: MonoBehaviour {
 	
 	public void Update()
 	{
-		var y = true;
-		if (PbonusOnly == y && !pofsRunning)
+		if (PbonusOnly && !pofsRunning)
 		{
 			StartCoroutine("Pofs");
 		}
-		if (LbonusOnly == y && !pofs2Running)
+		if (LbonusOnly && !pofs2Running)
 		{
 			StartCoroutine("Pofs2");
 		}
-		if (SPbonusOnly == y && !pofs3Running)
+		if (SPbonusOnly && !pofs3Running)
 		{
 			StartCoroutine("Pofs3");
 		}
-		if (x9Lbonus == y && !pofs4Running)
+		if (x9Lbonus && !pofs4Running)
 		{
 			StartCoroutine("Pofs4");
 		}
-		if (x9Pbonus == y && !pofs5Running)
+		if (x9Pbonus && !pofs5Running)
 		{
 			StartCoroutine("Pofs5");
 		}
-		if (x6Pbonus == y && !pofs6Running)
+		if (x6Pbonus && !pofs6Running)
 		{
 			StartCoroutine("Pofs6");
 		}
-		if (Ready == y)
+		if (Ready)
 		{
 			Seconds = 1.3f;
 			Combo++;
@@ -120,7 +119,6 @@ public class combofun: MonoBehaviour {
 	
 	public void Maky()
 	{
-		var y = true;
 		var x = combofun.Combo;
 		if (x == 2)
 		{
@@ -131,7 +129,7 @@ public class combofun: MonoBehaviour {
 		{
 			anim = (Animator) GetComponent("Animator");
 			anim.SetTrigger("Combo3");
-			if (X3Bool == y)
+			if (X3Bool)
 			{
 				ComboX = 3;
 				X3Bool = false;
@@ -155,7 +153,7 @@ public class combofun: MonoBehaviour {
 		{
 			anim = (Animator) GetComponent("Animator");
 			anim.SetTrigger("Combo6");
-			if (X6Bool == y)
+			if (X6Bool)
 			{
 				ComboX = 6;
 				X6Bool = false;
@@ -179,7 +177,7 @@ public class combofun: MonoBehaviour {
 		{
 			anim = (Animator) GetComponent("Animator");
 			anim.SetTrigger("Combo9");
-			if (X9Bool == y)
+			if (X9Bool)
 			{
 				ComboX = 9;
 				X9Bool = false;

@@ -41,9 +41,8 @@ public class downpalt1: MonoBehaviour {
 	{
 		if (!(this.Plat.transform.position.y >= 1))
 		{
-			var x = 1;
 			Vector3 y = this.Plat.transform.position;
-			y.y = x;
+			y.y = 1;
 			Plat.transform.position = y;
 		}
 	}

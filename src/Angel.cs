@@ -101,13 +101,13 @@ public class Angel : MonoBehaviour {
 	void LateUpdate()
 	{
 		if (Defense == 0 && DecLife == true) {
-				Pofsy ();
-				StartCoroutine (Pofys ());
+				LoseLife ();
+				StartCoroutine (DeathRoutine ());
 			
 				}
 	}
 	
-	IEnumerator Pofys()
+	IEnumerator DeathRoutine()
 	{
 		scene.SetActive(false);
 		Combojp.SetActive(false);
@@ -135,7 +135,7 @@ public class Angel : MonoBehaviour {
 			Time.timeScale = 0;
 	}
 	
-	void Pofsy()
+	void LoseLife()
 
 	{
 		if (DecLife) 

@@ -94,12 +94,12 @@ IEnumerator OnCollisionEnter (Collision col)
  	{
 		 if (dead && DecLife) 
 		{
-		Pofsy();
-		StartCoroutine(Pofys());
+		LoseLife();
+		StartCoroutine(DeathRoutine());
 		}
  	}
 	
-IEnumerator Pofys()
+IEnumerator DeathRoutine()
 {
 	SP.SetActive(false);
 	TacoAngel1.SetActive(false);
@@ -125,7 +125,7 @@ IEnumerator Pofys()
 	Time.timeScale = 0;
 	
 }
-	public void Pofsy()
+	public void LoseLife()
 	{
 		if (DecLife)
 		{

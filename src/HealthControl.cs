@@ -146,7 +146,7 @@ lifeweak = false;
 					break;
 	}
 	if (lifeweak)
-	Poyss();
+	BrightenHearts();
  }
 
 IEnumerator GameOverRoutine()
@@ -177,7 +177,7 @@ IEnumerator GameOverRoutine()
      	Time.timeScale = 0;
 	gameoverTextt.text = "Score : " + PlayerPrefs.GetFloat("GameOver");
 }
-	public void Poyss()
+	public void BrightenHearts()
 	{
 	 							health0.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.99f);
 								health1.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.99f);

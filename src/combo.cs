@@ -30,7 +30,7 @@ public class combo : MonoBehaviour {
 	[System.NonSerialized]
 	public static int Combo;
 	private Animator anim;
-	private bool pofsRunning, pofs2Running, pofs3Running, pofs4Running, pofs5Running, pofs6Running;
+	private bool pbonusOnlyLockRunning, lbonusOnlyLockRunning, spbonusOnlyLockRunning, x9LbonusLockRunning, x9PbonusLockRunning, x6PbonusLockRunning;
 
 	//Score x multiply  
 	public GameObject Combo0Object;
@@ -70,35 +70,35 @@ public class combo : MonoBehaviour {
 		
 		void Update () {
 
-			if (PbonusOnly==true && !pofsRunning) {
-			StartCoroutine(Pofs());
+			if (PbonusOnly==true && !pbonusOnlyLockRunning) {
+			StartCoroutine(PbonusOnlyLock());
 			}
 
-			if (LbonusOnly==true && !pofs2Running) {
-				StartCoroutine(Pofs2());
+			if (LbonusOnly==true && !lbonusOnlyLockRunning) {
+				StartCoroutine(LbonusOnlyLock());
 			}
 
-			if (SPbonusOnly==true && !pofs3Running) {
-				StartCoroutine(Pofs3());
+			if (SPbonusOnly==true && !spbonusOnlyLockRunning) {
+				StartCoroutine(SPbonusOnlyLock());
 			}
 
-			if (x9Lbonus==true && !pofs4Running) {
-				StartCoroutine(Pofs4());
+			if (x9Lbonus==true && !x9LbonusLockRunning) {
+				StartCoroutine(X9LbonusLock());
 			}
 
-			if (x9Pbonus==true && !pofs5Running) {
-				StartCoroutine(Pofs5());
+			if (x9Pbonus==true && !x9PbonusLockRunning) {
+				StartCoroutine(X9PbonusLock());
 			}
 
-			if (x6Pbonus==true && !pofs6Running) {
-				StartCoroutine(Pofs6());
+			if (x6Pbonus==true && !x6PbonusLockRunning) {
+				StartCoroutine(X6PbonusLock());
 			}
 
 			//Time
 			if (Ready==true) {
 				Seconds = 1.3f;
 				Combo++;
-				Maky ();
+				RewardCombo ();
 				Ready=false;
 			}
 			
@@ -136,7 +136,7 @@ public class combo : MonoBehaviour {
 			}
 		}
 		
-		public void Maky()
+		public void RewardCombo()
 		{
 
 		switch(Combo)
@@ -215,9 +215,9 @@ public class combo : MonoBehaviour {
 				}
 		}
 		  
-		public IEnumerator Pofs()
+		public IEnumerator PbonusOnlyLock()
 		{
-			pofsRunning = true;
+			pbonusOnlyLockRunning = true;
 			Combo=0;
 			ComboX=0;
 			yield return new WaitForSeconds(10);
@@ -225,12 +225,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			PbonusOnly=false;
-			pofsRunning = false;
+			pbonusOnlyLockRunning = false;
 		}	 
 		
-		public IEnumerator Pofs2()
+		public IEnumerator LbonusOnlyLock()
 		{
-			pofs2Running = true;
+			lbonusOnlyLockRunning = true;
 			Combo=0;
 			ComboX=0;
 			yield return new WaitForSeconds(15);
@@ -238,12 +238,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			LbonusOnly=false;
-			pofs2Running = false;
+			lbonusOnlyLockRunning = false;
 		}	
 
-		public IEnumerator Pofs3()
+		public IEnumerator SPbonusOnlyLock()
 		{
-			pofs3Running = true;
+			spbonusOnlyLockRunning = true;
 			Combo=0;
 			ComboX=0;
 			yield return new WaitForSeconds(25);
@@ -251,12 +251,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			SPbonusOnly=false;
-			pofs3Running = false;
+			spbonusOnlyLockRunning = false;
 		}	
 
-		public IEnumerator Pofs4()
+		public IEnumerator X9LbonusLock()
 		{
-			pofs4Running = true;
+			x9LbonusLockRunning = true;
 			Combo=0;
 			Pro3Object.collider.enabled=false;
 			Pro3Object.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -267,12 +267,12 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			x9Lbonus=false;
-			pofs4Running = false;
+			x9LbonusLockRunning = false;
 		}	
 
-		public IEnumerator Pofs5()
+		public IEnumerator X9PbonusLock()
 		{
-			pofs5Running = true;
+			x9PbonusLockRunning = true;
 			Combo=0;
 			Pro6Object.collider.enabled=false;
 			Pro6Object.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -287,12 +287,12 @@ public class combo : MonoBehaviour {
 			X6Bool=false;
 			X9Bool=true;
 			x9Pbonus=false;
-			pofs5Running = false;
+			x9PbonusLockRunning = false;
 		}	
 
-		public IEnumerator Pofs6()
+		public IEnumerator X6PbonusLock()
 		{
-			pofs6Running = true;
+			x6PbonusLockRunning = true;
 			Combo=0;
 			Pro3Object.collider.enabled=false;
 			Pro3Object.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -303,6 +303,6 @@ public class combo : MonoBehaviour {
 			X6Bool=true;
 			X9Bool=true;
 			x6Pbonus=false;
-			pofs6Running = false;
+			x6PbonusLockRunning = false;
 		}	
 }

@@ -18,7 +18,7 @@ public class combofun: MonoBehaviour {
 	public float Seconds = 1.3f;
 	public static int Combo;
 	Animator anim;
-	bool pofsRunning, pofs2Running, pofs3Running, pofs4Running, pofs5Running, pofs6Running;
+	bool pbonusOnlyLockRunning, lbonusOnlyLockRunning, spbonusOnlyLockRunning, x9LbonusLockRunning, x9PbonusLockRunning, x6PbonusLockRunning;
 	public GameObject Multiplier0Object;
 	public GameObject Multiplier3Object;
 	public GameObject Multiplier6Object;
@@ -48,35 +48,35 @@ public class combofun: MonoBehaviour {
 	
 	public void Update()
 	{
-		if (PbonusOnly && !pofsRunning)
+		if (PbonusOnly && !pbonusOnlyLockRunning)
 		{
-			StartCoroutine("Pofs");
+			StartCoroutine("PbonusOnlyLock");
 		}
-		if (LbonusOnly && !pofs2Running)
+		if (LbonusOnly && !lbonusOnlyLockRunning)
 		{
-			StartCoroutine("Pofs2");
+			StartCoroutine("LbonusOnlyLock");
 		}
-		if (SPbonusOnly && !pofs3Running)
+		if (SPbonusOnly && !spbonusOnlyLockRunning)
 		{
-			StartCoroutine("Pofs3");
+			StartCoroutine("SPbonusOnlyLock");
 		}
-		if (x9Lbonus && !pofs4Running)
+		if (x9Lbonus && !x9LbonusLockRunning)
 		{
-			StartCoroutine("Pofs4");
+			StartCoroutine("X9LbonusLock");
 		}
-		if (x9Pbonus && !pofs5Running)
+		if (x9Pbonus && !x9PbonusLockRunning)
 		{
-			StartCoroutine("Pofs5");
+			StartCoroutine("X9PbonusLock");
 		}
-		if (x6Pbonus && !pofs6Running)
+		if (x6Pbonus && !x6PbonusLockRunning)
 		{
-			StartCoroutine("Pofs6");
+			StartCoroutine("X6PbonusLock");
 		}
 		if (Ready)
 		{
 			Seconds = 1.3f;
 			Combo++;
-			Maky();
+			RewardCombo();
 			Ready = false;
 		}
 		if (!Ready)
@@ -117,7 +117,7 @@ public class combofun: MonoBehaviour {
 		}
 	}
 	
-	public void Maky()
+	public void RewardCombo()
 	{
 		var x = combofun.Combo;
 		if (x == 2)
@@ -198,9 +198,9 @@ public class combofun: MonoBehaviour {
 		}
 	}
 	
-	public  IEnumerator Pofs()
+	public  IEnumerator PbonusOnlyLock()
 	{
-		pofsRunning = true;
+		pbonusOnlyLockRunning = true;
 		Combo = 0;
 		ComboX = 0;
 		yield return new WaitForSeconds(10);
@@ -208,12 +208,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		PbonusOnly = false;
-		pofsRunning = false;
+		pbonusOnlyLockRunning = false;
 	}
 
-	public  IEnumerator Pofs2()
+	public  IEnumerator LbonusOnlyLock()
 	{
-		pofs2Running = true;
+		lbonusOnlyLockRunning = true;
 		Combo = 0;
 		ComboX = 0;
 		yield return new WaitForSeconds(15);
@@ -221,12 +221,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		LbonusOnly = false;
-		pofs2Running = false;
+		lbonusOnlyLockRunning = false;
 	}
 
-	public  IEnumerator Pofs3()
+	public  IEnumerator SPbonusOnlyLock()
 	{
-		pofs3Running = true;
+		spbonusOnlyLockRunning = true;
 		Combo = 0;
 		ComboX = 0;
 		yield return new WaitForSeconds(25);
@@ -234,12 +234,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		SPbonusOnly = false;
-		pofs3Running = false;
+		spbonusOnlyLockRunning = false;
 	}
 
-	public  IEnumerator Pofs4()
+	public  IEnumerator X9LbonusLock()
 	{
-		pofs4Running = true;
+		x9LbonusLockRunning = true;
 		Combo = 0;
 		X3ProPlatform.collider.enabled = false;
 		X3ProPlatform.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -250,12 +250,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		x9Lbonus = false;
-		pofs4Running = false;
+		x9LbonusLockRunning = false;
 	}
 
-	public  IEnumerator Pofs5()
+	public  IEnumerator X9PbonusLock()
 	{
-		pofs5Running = true;
+		x9PbonusLockRunning = true;
 		Combo = 0;
 		X6ProPlatform.collider.enabled = false;
 		X6ProPlatform.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -270,12 +270,12 @@ public class combofun: MonoBehaviour {
 		X6Bool = false;
 		X9Bool = true;
 		x9Pbonus = false;
-		pofs5Running = false;
+		x9PbonusLockRunning = false;
 	}
 
-	public  IEnumerator Pofs6()
+	public  IEnumerator X6PbonusLock()
 	{
-		pofs6Running = true;
+		x6PbonusLockRunning = true;
 		Combo = 0;
 		X3ProPlatform.collider.enabled = false;
 		X3ProPlatform.renderer.material.color = new Color(0.99f, 0.99f, 0.99f, 0.45f);
@@ -286,6 +286,6 @@ public class combofun: MonoBehaviour {
 		X6Bool = true;
 		X9Bool = true;
 		x6Pbonus = false;
-		pofs6Running = false;
+		x6PbonusLockRunning = false;
 	}
 }

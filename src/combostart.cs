@@ -28,7 +28,7 @@ public float Seconds = 1.5f;
 public static int Combo=0;
 
 private Animator anim;
-private bool pofsRunning, pofs2Running, pofs3Running, pofs4Running, pofs5Running, pofs6Running;
+private bool pbonusOnlyLockRunning, lbonusOnlyLockRunning, spbonusOnlyLockRunning, x9LbonusLockRunning, x9PbonusLockRunning, x6PbonusLockRunning;
 
 
 public GameObject x3;
@@ -63,19 +63,19 @@ void Start (){
 
 void Update () {
 	
-	   if (PbonusOnly && !pofsRunning) StartCoroutine( Pofs()  );
-	   if (LbonusOnly && !pofs2Running) StartCoroutine( Pofs2() );
-	   if (SPbonusOnly && !pofs3Running) StartCoroutine( Pofs3() );
+	   if (PbonusOnly && !pbonusOnlyLockRunning) StartCoroutine( PbonusOnlyLock()  );
+	   if (LbonusOnly && !lbonusOnlyLockRunning) StartCoroutine( LbonusOnlyLock() );
+	   if (SPbonusOnly && !spbonusOnlyLockRunning) StartCoroutine( SPbonusOnlyLock() );
 	
-	   if (x9Lbonus && !pofs4Running) StartCoroutine( Pofs4() );
-	   if (x9Pbonus && !pofs5Running) StartCoroutine( Pofs5() );
+	   if (x9Lbonus && !x9LbonusLockRunning) StartCoroutine( X9LbonusLock() );
+	   if (x9Pbonus && !x9PbonusLockRunning) StartCoroutine( X9PbonusLock() );
 	   
-	   if (x6Pbonus && !pofs6Running) StartCoroutine( Pofs6() );
+	   if (x6Pbonus && !x6PbonusLockRunning) StartCoroutine( X6PbonusLock() );
 	
 	   if (Ready) { Seconds=1.5f; Combo++; Ready = false; 
 		   
 		                 
-						 Maky();
+						 RewardCombo();
 						 
 	   
 	                    }
@@ -121,7 +121,7 @@ void Update () {
     
 }
 
-public void Maky() {
+public void RewardCombo() {
 switch ( Combo )
     {
         case 2:
@@ -184,8 +184,8 @@ switch ( Combo )
 
 
 
-IEnumerator Pofs () {
-	pofsRunning = true;
+IEnumerator PbonusOnlyLock () {
+	pbonusOnlyLockRunning = true;
 	Combo = 0;
 	ComboX = 0;
 	
@@ -196,12 +196,12 @@ IEnumerator Pofs () {
 	X6Bool = true;
 	X9Bool = true;
 	PbonusOnly = false;
-	pofsRunning = false;
+	pbonusOnlyLockRunning = false;
 
 }
 
-IEnumerator Pofs2 () {
-	pofs2Running = true;
+IEnumerator LbonusOnlyLock () {
+	lbonusOnlyLockRunning = true;
 	Combo = 0;
 	ComboX = 0;
 	
@@ -213,11 +213,11 @@ IEnumerator Pofs2 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	LbonusOnly = false;
-	pofs2Running = false;
+	lbonusOnlyLockRunning = false;
 }
 
-IEnumerator Pofs3 () {
-	pofs3Running = true;
+IEnumerator SPbonusOnlyLock () {
+	spbonusOnlyLockRunning = true;
 	Combo = 0;
 	ComboX = 0;
 	
@@ -229,13 +229,13 @@ IEnumerator Pofs3 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	SPbonusOnly = false;
-	pofs3Running = false;
+	spbonusOnlyLockRunning = false;
 }
 
 // X9 COMBO 3 BONUS KONTROLU
 
-	IEnumerator Pofs4 () {
-	pofs4Running = true;
+	IEnumerator X9LbonusLock () {
+	x9LbonusLockRunning = true;
 	Combo = 0;
 	
 	
@@ -252,14 +252,14 @@ IEnumerator Pofs3 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	x9Lbonus = false;
-	pofs4Running = false;
+	x9LbonusLockRunning = false;
 }
 
 // X9 COMBO 6 BONUS KONTROLU
 
 
-	IEnumerator Pofs5 () {
-	pofs5Running = true;
+	IEnumerator X9PbonusLock () {
+	x9PbonusLockRunning = true;
 	Combo = 0;
 	
 	
@@ -283,14 +283,14 @@ IEnumerator Pofs3 () {
 	 X6Bool = false;
 	 X9Bool = true;
 	x9Pbonus = false;
-	pofs5Running = false;
+	x9PbonusLockRunning = false;
 }
 
 
 //X6 COMBO 3 BONUS KONTROLU
 
-	IEnumerator Pofs6 () {
-	pofs6Running = true;
+	IEnumerator X6PbonusLock () {
+	x6PbonusLockRunning = true;
 	Combo = 0;
 	
 	
@@ -307,7 +307,7 @@ IEnumerator Pofs3 () {
 	 X6Bool = true;
 	 X9Bool = true;
 	x6Pbonus = false;
-	pofs6Running = false;
+	x6PbonusLockRunning = false;
 }
 
 

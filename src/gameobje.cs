@@ -5,9 +5,9 @@ public class gameobje : MonoBehaviour {
 	bool vibrating;
 
 	void Update () {
-		if (!vibrating) StartCoroutine (vibra());
+		if (!vibrating) StartCoroutine (Vibrate());
 	}
-	IEnumerator vibra () {
+	IEnumerator Vibrate () {
 		vibrating = true;
 		gameObject.transform.position = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y+0.01f, gameObject.transform.position.z);
 		yield return new WaitForSeconds (0.1f);

@@ -50,7 +50,7 @@ IEnumerator Start ()
 		{
 		HealthControl.LIVES -=1;
 		HpDec = false;
-		StartCoroutine(Poly());
+		StartCoroutine(TimesUpRoutine());
 		}
 	}
 	
@@ -62,7 +62,7 @@ IEnumerator Start ()
                 pause.collider.enabled = false;
              }
 	}
-IEnumerator Poly()
+IEnumerator TimesUpRoutine()
 {
 	scene.SetActive(false);
 	SP.SetActive(false);

@@ -22,12 +22,12 @@ public class Angel : MonoBehaviour {
 
 	public static bool Deads;
 	public static bool DecLife;
-	public static bool ACAC;
+	public static bool DeathSound;
 	private Animator anim;
 	public static int Defense;
 	
 	void Start () 
-	{ACAC = false;
+	{DeathSound = false;
 		DecLife = true;
 		dead = false;
 		Deads = false;
@@ -66,7 +66,7 @@ public class Angel : MonoBehaviour {
 			Deads = false;
 		}
 		
-		if (ACAC) {audio.enabled = true;}
+		if (DeathSound) {audio.enabled = true;}
 		
 	}
 	void FixedUpdate() 
@@ -121,7 +121,7 @@ public class Angel : MonoBehaviour {
 			fire2.collider.enabled = false;
 			pause.collider.enabled = false;
 			
-			ACAC = true;
+			DeathSound = true;
 			audiooo.DisableAudioRequested = true;
 			anim = GetComponent ("Animator") as Animator;
 			anim.SetTrigger ("depdead");

@@ -1,26 +1,26 @@
 using UnityEngine;
 
 public class AudioListen : MonoBehaviour {
-	public static bool AudList = false;
-	public static bool AudList2 = false;
+	public static bool PauseRequested = false;
+	public static bool ResumeRequested = false;
 
 	void Start()
 	{
-		AudList = false;
-		AudList2 = false;
+		PauseRequested = false;
+		ResumeRequested = false;
 	}
 	void Update () {
-			if (AudList) 
+			if (PauseRequested) 
 			{
 				AudioListener.pause = true;
 				AudioListener.volume = 0;
-				AudList = false;
+				PauseRequested = false;
 			}
-			if (AudList2) 
+			if (ResumeRequested) 
 			{
 				AudioListener.pause = false;
 				AudioListener.volume = 1;
-				AudList2 = false;
+				ResumeRequested = false;
 			}
 	}
 }

@@ -11,7 +11,7 @@ public class BonusstageDead : MonoBehaviour {
 	public GameObject Next;
 	public GameObject Quit;
 	[System.NonSerialized]
-	public static bool ACACC=false;
+	public static bool DeathSound=false;
 	public GameObject B1;
 	public GameObject B2;
 	public GameObject B3;
@@ -24,12 +24,12 @@ public class BonusstageDead : MonoBehaviour {
 	private Animator anim;
 	
 	void Start () {
-		ACACC=false;
+		DeathSound=false;
 	}
 	
 	void Update (){
 		
-		if( ACACC) audio.enabled=true;
+		if( DeathSound) audio.enabled=true;
 	}
 	
 	IEnumerator OnCollisionEnter (Collision col){
@@ -54,7 +54,7 @@ B5.collider.enabled = false;
 B6.collider.enabled = false;
 			
 			
-            ACACC=true;
+            DeathSound=true;
 			
 			audiooo.DisableAudioRequested=true;
 		 

@@ -4,7 +4,7 @@ public class Soundoff : MonoBehaviour {
 
 	void OnMouseUp()
 	{
-		AudioListen.AudList2 = true;
+		AudioListen.ResumeRequested = true;
 		sound.SoundMode = 2;
 	}
 }

@@ -11,7 +11,7 @@ public class bonusstagedead8x : MonoBehaviour {
 	public GameObject Next;
 	public GameObject Quit;
 	[System.NonSerialized]
-	public static bool ACACC=false;
+	public static bool DeathSound=false;
 	public GameObject B1;
 	public GameObject B2;
 	public GameObject B3;
@@ -28,12 +28,12 @@ public class bonusstagedead8x : MonoBehaviour {
 	private Animator anim;
 	
 	void Start () {
-		ACACC=false;
+		DeathSound=false;
 	}
 	
 	void Update (){
 		
-		if( ACACC) audio.enabled=true;
+		if( DeathSound) audio.enabled=true;
 	}
 	
 	IEnumerator OnCollisionEnter (Collision col){
@@ -62,7 +62,7 @@ B7.collider.enabled = false;
 B8.collider.enabled = false;
 			
 			
-            ACACC=true;
+            DeathSound=true;
 			
 			audiooo.DisableAudioRequested=true;
 		 

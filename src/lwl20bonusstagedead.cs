@@ -12,7 +12,7 @@ public class lwl20bonusstagedead : MonoBehaviour {
 	public GameObject Next;
 	public GameObject Quit;
 	[System.NonSerialized]
-	public static bool ACACC=false;
+	public static bool DeathSound=false;
 	public GameObject B1;
 	public GameObject B2;
 	public GameObject B3;
@@ -23,12 +23,12 @@ public class lwl20bonusstagedead : MonoBehaviour {
 	private Animator anim;
 	
 	void Start () {
-		ACACC=false;
+		DeathSound=false;
 	}
 	
 	void Update (){
 		
-		if( ACACC) audio.enabled=true;
+		if( DeathSound) audio.enabled=true;
 	}
 	
 	IEnumerator OnCollisionEnter (Collision col){
@@ -53,7 +53,7 @@ B5.collider.enabled = false;
 B6.collider.enabled = false;
 			
 			
-            ACACC=true;
+            DeathSound=true;
 			
 			audiooo.DisableAudioRequested=true;
 		 

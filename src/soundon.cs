@@ -4,7 +4,7 @@ public class soundon : MonoBehaviour {
 
 	void OnMouseUp()
 	{
-		AudioListen.AudList = true;
+		AudioListen.PauseRequested = true;
 		sound.SoundMode = 1;
 
 	}

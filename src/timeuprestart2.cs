@@ -75,7 +75,7 @@ IEnumerator TimesUpRoutine()
 	comboFix.SetActive(true);
 	contleft.collider.enabled = false;
 	contright.collider.enabled = false;
-	Angel.ACAC = true;
+	Angel.DeathSound = true;
 	audiooo.DisableAudioRequested = true;
 	IncreaseTime = false;
 	Angel.Deads = true;

@@ -386,7 +386,7 @@ public class PlayerTests : SceneTest
 		Host.Run(1f);
 		Assert.Equal(0, Angel.Defense);
 		Assert.Equal(1, HealthControl.LIVES);
-		Assert.True(Angel.ACAC && angel.audio.enabled);
+		Assert.True(Angel.DeathSound && angel.audio.enabled);
 		Assert.False(angel.contleft.collider.enabled || angel.pause.collider.enabled);
 		Assert.Single(angel.GetComponent<Animator>().triggers, "depdead");
 		Host.Run(3.1f);

@@ -1,12 +1,12 @@
 /*
- * On click, sets GameControllerBonus1.acbe to true.
+ * On click, sets GameControllerBonus1.ShowButtons to true.
  */
 using UnityEngine;
 
 public class BonusActivator : MonoBehaviour {
 
 	void OnMouseUp () {
-		GameControllerBonus1.acbe = true;
+		GameControllerBonus1.ShowButtons = true;
 		}
 	void Update () {
 

@@ -1,5 +1,5 @@
 /*
- * Adds one to the shared static GameController10.defs on Start and subtracts one on OnDestroy.
+ * Adds one to the shared static GameController10.InstanceCount on Start and subtracts one on OnDestroy.
  */
 using UnityEngine;
 
@@ -8,10 +8,10 @@ public class CountTracker10 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController10.defs += 1;
+        GameController10.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController10.defs -= 1;
+        GameController10.InstanceCount -= 1;
     }
 }

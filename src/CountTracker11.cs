@@ -1,5 +1,5 @@
 /*
- * Raises the static GameController11.defs by one on Start and lowers it by one when destroyed.
+ * Raises the static GameController11.InstanceCount by one on Start and lowers it by one when destroyed.
  */
 using UnityEngine;
 
@@ -8,10 +8,10 @@ public class CountTracker11 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController11.defs += 1;
+        GameController11.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController11.defs -= 1;
+        GameController11.InstanceCount -= 1;
     }
 }

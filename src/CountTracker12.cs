@@ -1,5 +1,5 @@
 /*
- * Counts itself into static GameController12.defs; three started instances add three, and
+ * Counts itself into static GameController12.InstanceCount; three started instances add three, and
  * destroying one subtracts one.
  */
 using UnityEngine;
@@ -9,10 +9,10 @@ public class CountTracker12 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController12.defs += 1;
+        GameController12.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController12.defs -= 1;
+        GameController12.InstanceCount -= 1;
     }
 }

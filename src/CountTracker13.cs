@@ -1,5 +1,5 @@
 /*
- * Adds one to GameController13.defs on Start and removes that one again in OnDestroy.
+ * Adds one to GameController13.InstanceCount on Start and removes that one again in OnDestroy.
  */
 using UnityEngine;
 
@@ -8,10 +8,10 @@ public class CountTracker13 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController13.defs += 1;
+        GameController13.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController13.defs -= 1;
+        GameController13.InstanceCount -= 1;
     }
 }

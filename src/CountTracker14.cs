@@ -1,5 +1,5 @@
 /*
- * Keeps static GameController14.defs in step by adding one on Start and subtracting one on
+ * Keeps static GameController14.InstanceCount in step by adding one on Start and subtracting one on
  * destroy.
  */
 using UnityEngine;
@@ -9,10 +9,10 @@ public class CountTracker14 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController14.defs += 1;
+        GameController14.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController14.defs -= 1;
+        GameController14.InstanceCount -= 1;
     }
 }

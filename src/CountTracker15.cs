@@ -1,5 +1,5 @@
 /*
- * Raises GameController15.defs by one on Start; OnDestroy gives that one back to the total.
+ * Raises GameController15.InstanceCount by one on Start; OnDestroy gives that one back to the total.
  */
 using UnityEngine;
 
@@ -8,10 +8,10 @@ public class CountTracker15 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController15.defs += 1;
+        GameController15.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController15.defs -= 1;
+        GameController15.InstanceCount -= 1;
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Adds one to the static GameController16.defs on Start and subtracts one in OnDestroy.
+ * Adds one to the static GameController16.InstanceCount on Start and subtracts one in OnDestroy.
  */
 using UnityEngine;
 
@@ -8,10 +8,10 @@ public class CountTracker16 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController16.defs += 1;
+        GameController16.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController16.defs -= 1;
+        GameController16.InstanceCount -= 1;
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Increments GameController17.defs when Start runs and decrements it by one when the component is
+ * Increments GameController17.InstanceCount when Start runs and decrements it by one when the component is
  * destroyed.
  */
 using UnityEngine;
@@ -9,10 +9,10 @@ public class CountTracker17 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController17.defs += 1;
+        GameController17.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController17.defs -= 1;
+        GameController17.InstanceCount -= 1;
     }
 }

@@ -1,5 +1,5 @@
 /*
- * Adds one to static GameController18.defs on Start, then subtracts one again on OnDestroy.
+ * Adds one to static GameController18.InstanceCount on Start, then subtracts one again on OnDestroy.
  */
 using UnityEngine;
 
@@ -8,10 +8,10 @@ public class CountTracker18 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        GameController18.defs += 1;
+        GameController18.InstanceCount += 1;
 }
     private void OnDestroy()
     {
-        GameController18.defs -= 1;
+        GameController18.InstanceCount -= 1;
     }
 }

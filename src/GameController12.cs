@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class GameController12 : MonoBehaviour {
 
 public GameObject scene;
-   public static float defs;
+   public static float InstanceCount;
    public GameObject scoree;
    public GameObject bonus;
    public GameObject total;
@@ -50,7 +50,7 @@ Star = 0.0f;
 y1 = true;
 y2 = true;
 y3 = true;
-defs = 0;
+InstanceCount = 0;
 if(res == false){
 	score = PlayerPrefs.GetFloat("GameOver");
 	
@@ -112,7 +112,7 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 	totalText.text =  "Total : "+ (score+(Mathf.Round(Seconds*1f)/1f*4f));
 		yield return new WaitForSeconds (1);
 		Star0.SetActive(true);
-		if(defs > 0 && y1)
+		if(InstanceCount > 0 && y1)
 		{
 			Star++;
 			y1 = false;

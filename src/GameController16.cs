@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 
 public class GameController16 : MonoBehaviour {
     public GameObject scene;
-    public static float defs;
+    public static float InstanceCount;
     public GameObject ComboFix;
     public GameObject Complete;
     public GameObject Next;
@@ -58,7 +58,7 @@ public class GameController16 : MonoBehaviour {
         // Forces the flags back on and overrides any Inspector value, so every run can earn each
         // star again.
         ClearBonusAwarded = true; TimeUnderAwarded = true; TimeOverAwarded = true;
-        defs = 0;  
+        InstanceCount = 0;  
         if (res == false)
         {
             score = PlayerPrefs.GetFloat("GameOver");
@@ -131,7 +131,7 @@ public class GameController16 : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         
-        if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
+        if (InstanceCount > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
         // Both time checks pass between 15 and 20 seconds. At 17 s each adds a star, while at 30 s
         // only the next one does.

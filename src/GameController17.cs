@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 
 public class GameController17 : MonoBehaviour {
     public GameObject scene;
-    public static float defs;
+    public static float InstanceCount;
     public GameObject ComboFix;
     public GameObject Complete;
     public GameObject Next;
@@ -58,7 +58,7 @@ public class GameController17 : MonoBehaviour {
         // Resetting here overrides Inspector values, so each run starts with all three stars
         // available.
         ClearBonusAwarded = true; TimeUnderAwarded = true; TimeOverAwarded = true;
-        defs = 0;  
+        InstanceCount = 0;  
         if (res == false)
         {
             score = PlayerPrefs.GetFloat("GameOver");
@@ -131,7 +131,7 @@ public class GameController17 : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         
-        if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
+        if (InstanceCount > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
         // Below 20 s earns this star and above 15 s earns the next. At 18 s both apply, giving two
         // stars.

@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 
 public class GameController18 : MonoBehaviour {
     public GameObject scene;
-    public static float defs;
+    public static float InstanceCount;
     public GameObject ComboFix;
     public GameObject Complete;
     public GameObject Next;
@@ -57,7 +57,7 @@ public class GameController18 : MonoBehaviour {
 
         // This restores all award flags so that values set in the Inspector cannot block stars.
         ClearBonusAwarded = true; TimeUnderAwarded = true; TimeOverAwarded = true;
-        defs = 0;  
+        InstanceCount = 0;  
         if (res == false)
         {
             score = PlayerPrefs.GetFloat("GameOver");
@@ -130,7 +130,7 @@ public class GameController18 : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         
-        if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
+        if (InstanceCount > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
         // These two checks overlap between 15 and 20 seconds. At 16 s both add, but at 10 s only
         // this one does.

@@ -2,7 +2,7 @@
  * Handles one 50-second level. FixedUpdate drains Seconds, and AddScore routes through UpdateScore
  * to refresh the display and save the raw score and bonus-included total. Update starts Boom once
  * no Ball-tagged object exists and tracks the best score. Boom stops the timer, shows the results
- * screen piece by piece, adds stars for defs and two time windows, and saves the best rating under
+ * screen piece by piece, adds stars for InstanceCount and two time windows, and saves the best rating under
  * Star19 before setting res.
  */
 using System.Collections;
@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 
 public class GameController19 : MonoBehaviour {
     public GameObject scene;
-    public static float defs;
+    public static float InstanceCount;
     public GameObject ComboFix;
     public GameObject Complete;
     public GameObject Next;
@@ -56,7 +56,7 @@ public class GameController19 : MonoBehaviour {
                
         // The flags are forced true here, whatever the Inspector holds.
         ClearBonusAwarded = true; TimeUnderAwarded = true; TimeOverAwarded = true;
-        defs = 0;
+        InstanceCount = 0;
         if (res == false)
         {
             score = PlayerPrefs.GetFloat("GameOver");
@@ -127,7 +127,7 @@ public class GameController19 : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         
-        if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
+        if (InstanceCount > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
         // With 50 s to start, a clear before 15 s have passed leaves Seconds above 20, so only the
         // next check adds.

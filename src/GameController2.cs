@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 
 public class GameController2 : MonoBehaviour {
     public GameObject scene;
-    public static float defs;
+    public static float InstanceCount;
     public GameObject ComboFix;
     public GameObject Complete;
     public GameObject Next;
@@ -55,7 +55,7 @@ public class GameController2 : MonoBehaviour {
 
         // Resetting the flags lets a replay earn all stars again.
         ClearBonusAwarded = true; TimeUnderAwarded = true; TimeOverAwarded = true;
-        defs = 0;
+        InstanceCount = 0;
         if (res == false)
         {
             score = PlayerPrefs.GetFloat("GameOver");
@@ -126,7 +126,7 @@ public class GameController2 : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         
-        if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
+        if (InstanceCount > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
         // Between 15 and 20 seconds both time stars apply. Above 20 only the next one does.
         if (Seconds < 20 && TimeUnderAwarded) { Star += 1; TimeUnderAwarded = false; }

@@ -12,7 +12,7 @@ using UnityEngine.SceneManagement;
 
 public class GameController20 : MonoBehaviour {
     public GameObject scene;
-    public static float defs;
+    public static float InstanceCount;
     public GameObject ComboFix;
     public GameObject Complete;
     public GameObject Next;
@@ -56,7 +56,7 @@ public class GameController20 : MonoBehaviour {
 
         // Forcing the flags true keeps Inspector values from disabling stars.
         ClearBonusAwarded = true; TimeUnderAwarded = true; TimeOverAwarded = true;
-        defs = 0;
+        InstanceCount = 0;
         if (res == false)
         {
             score = PlayerPrefs.GetFloat("GameOver");
@@ -127,7 +127,7 @@ public class GameController20 : MonoBehaviour {
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         
-        if (defs > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
+        if (InstanceCount > 0 && ClearBonusAwarded) { Star += 1; ClearBonusAwarded = false; }
 
         // A clear with 18 s left earns both time stars, and one with 40 s left earns only the
         // next.

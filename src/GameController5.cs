@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class GameController5 : MonoBehaviour
 {
     public GameObject scene;
-    public static float defs = 0;
+    public static float InstanceCount = 0;
     public GameObject scoree;
     public GameObject bonus;
     public GameObject total;
@@ -42,7 +42,7 @@ public class GameController5 : MonoBehaviour
         y1 = true;
         y2 = true;
         y3 = true;
-        defs = 0;
+        InstanceCount = 0;
         if (res == false)
         {
             score = PlayerPrefs.GetFloat("GameOver");
@@ -103,7 +103,7 @@ public class GameController5 : MonoBehaviour
         totalText.text = "Total : " + (score + Mathf.Round(Seconds * 1f) / 1f * 4);
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
-        if (defs > 0 && y1)
+        if (InstanceCount > 0 && y1)
         {
             Star++;
             y1 = false;

@@ -16,7 +16,7 @@ public class GameController6 : MonoBehaviour
     /// Static and zeroed by Start; the first star is added only if it is above zero when Boom
     /// reaches the star checks.
     /// </summary>
-    public static float defs = 0;
+    public static float InstanceCount = 0;
     public GameObject scoree;
     public GameObject bonus;
     public GameObject total;
@@ -63,7 +63,7 @@ public class GameController6 : MonoBehaviour
         FirstStarEarned = true;
         SecondStarEarned = true;
         ThirdStarEarned = true;
-        defs = 0;
+        InstanceCount = 0;
         // With res false the score is reloaded from "GameOver", which UpdateScore rewrites on
         // every change, so it holds the raw score without a bonus.
         if (res == false)
@@ -134,7 +134,7 @@ public class GameController6 : MonoBehaviour
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         // Each flag lets its star be counted at most once until Start sets it true again.
-        if (defs > 0 && FirstStarEarned == true)
+        if (InstanceCount > 0 && FirstStarEarned == true)
         {
             Star++;
             FirstStarEarned = false;

@@ -16,7 +16,7 @@ public class GameController7 : MonoBehaviour
     /// Static and reset to zero by Start; the first star needs it above zero by the time Boom
     /// checks stars.
     /// </summary>
-    public static float defs = 0;
+    public static float InstanceCount = 0;
     public GameObject scoree;
     public GameObject bonus;
     public GameObject total;
@@ -63,7 +63,7 @@ public class GameController7 : MonoBehaviour
         FirstStarEarned = true;
         SecondStarEarned = true;
         ThirdStarEarned = true;
-        defs = 0;
+        InstanceCount = 0;
         // res false: reload the raw score that UpdateScore keeps in "GameOver" on every change.
         if (res == false)
         {
@@ -132,7 +132,7 @@ public class GameController7 : MonoBehaviour
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         // Each flag stops its star from being added twice until Start resets it.
-        if (defs > 0 && FirstStarEarned == true)
+        if (InstanceCount > 0 && FirstStarEarned == true)
         {
             Star++;
             FirstStarEarned = false;

@@ -16,7 +16,7 @@ public class GameController8 : MonoBehaviour
     /// Static, zeroed by Start; the first star is added only if it is above zero when Boom tests
     /// stars.
     /// </summary>
-    public static float defs = 0;
+    public static float InstanceCount = 0;
     public GameObject scoree;
     public GameObject bonus;
     public GameObject total;
@@ -62,7 +62,7 @@ public class GameController8 : MonoBehaviour
         FirstStarEarned = true;
         SecondStarEarned = true;
         ThirdStarEarned = true;
-        defs = 0;
+        InstanceCount = 0;
         // With res false the raw score is read back from "GameOver", which UpdateScore refreshes
         // after every change.
         if (res == false)
@@ -133,7 +133,7 @@ public class GameController8 : MonoBehaviour
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         // The flags let each star be added at most once until Start sets them again.
-        if (defs > 0 && FirstStarEarned == true)
+        if (InstanceCount > 0 && FirstStarEarned == true)
         {
             Star++;
             FirstStarEarned = false;

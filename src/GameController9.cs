@@ -16,7 +16,7 @@ public class GameController9 : MonoBehaviour
     /// Static and set to zero in Start; the first star depends on it being above zero at the star
     /// checks in Boom.
     /// </summary>
-    public static float defs = 0;
+    public static float InstanceCount = 0;
     public GameObject scoree;
     public GameObject bonus;
     public GameObject total;
@@ -62,7 +62,7 @@ public class GameController9 : MonoBehaviour
         FirstStarEarned = true;
         SecondStarEarned = true;
         ThirdStarEarned = true;
-        defs = 0;
+        InstanceCount = 0;
         // res false: take the raw score from "GameOver", kept current by UpdateScore.
         if (res == false)
         {
@@ -131,7 +131,7 @@ public class GameController9 : MonoBehaviour
         yield return new WaitForSeconds(1f);
         Star0.SetActive(true);
         // Each flag lets its star count once until Start resets it.
-        if (defs > 0 && FirstStarEarned == true)
+        if (InstanceCount > 0 && FirstStarEarned == true)
         {
             Star++;
             FirstStarEarned = false;

@@ -1,7 +1,7 @@
 /*
  * Runs a 35-second bonus round. The carried "Player Score" is loaded and redrawn every frame, and
  * when under half a second remains Update starts Boom. Boom hides the scene and, two seconds
- * later, shows the completion objects. Next and Quit appear only on a frame where the static acbe
+ * later, shows the completion objects. Next and Quit appear only on a frame where the static ShowButtons
  * flag is true.
  */
 using System.Collections;
@@ -16,7 +16,7 @@ public class GameControllerBonus1 : MonoBehaviour
     public GameObject Next;
     public GameObject Quit;
     public GameObject Control;
-    public static bool acbe = false;
+    public static bool ShowButtons = false;
     public TextMesh scoreText;
     private float score;
     private float Seconds = 35;
@@ -28,7 +28,7 @@ public class GameControllerBonus1 : MonoBehaviour
     }
     void Start()
     {
-        acbe = false;
+        ShowButtons = false;
         IncreaseTime = true;
         // score is assigned only here, so the shown value stays at what was loaded.
         score = PlayerPrefs.GetFloat("Player Score");
@@ -40,12 +40,12 @@ public class GameControllerBonus1 : MonoBehaviour
         {
             StartCoroutine(Boom());
         }
-        // Clearing acbe right away shows the buttons once for each time it is set.
-        if (acbe)
+        // Clearing ShowButtons right away shows the buttons once for each time it is set.
+        if (ShowButtons)
         {
             Next.SetActive(true);
             Quit.SetActive(true);
-            acbe = false;
+            ShowButtons = false;
         }
     }
     private IEnumerator Boom()

@@ -1,5 +1,5 @@
 /*
- * Keeps GameController19.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController19.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter19 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController19.defs++;
+		GameController19.InstanceCount++;
 	}
 
 	void OnDestroy()
 	{
-		GameController19.defs--;
+		GameController19.InstanceCount--;
 	}
 }

@@ -1,5 +1,5 @@
 /*
- * Keeps GameController2.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController2.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter2 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController2.defs++;
+		GameController2.InstanceCount++;
 	}
 	
 	void OnDestroy()
 	{
-		 GameController2.defs--;
+		 GameController2.InstanceCount--;
 	}
 }

@@ -1,5 +1,5 @@
 /*
- * Keeps GameController20.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController20.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter20 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController20.defs++;
+		GameController20.InstanceCount++;
 	}
 	
 	void OnDestroy()
 	{
-		GameController20.defs--;
+		GameController20.InstanceCount--;
 	}
 }

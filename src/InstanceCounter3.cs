@@ -1,5 +1,5 @@
 /*
- * Keeps GameController3.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController3.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter3 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController3.defs++;
+		GameController3.InstanceCount++;
 	}
 	
 	void OnDestroy()
 	{
-		GameController3.defs--;
+		GameController3.InstanceCount--;
 	}
 }

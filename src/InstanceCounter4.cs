@@ -1,5 +1,5 @@
 /*
- * Keeps GameController4.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController4.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter4 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController4.defs++;
+		GameController4.InstanceCount++;
 	}
 	
 	void OnDestroy()
 	{
-		GameController4.defs--;
+		GameController4.InstanceCount--;
 	}
 }

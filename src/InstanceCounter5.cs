@@ -1,5 +1,5 @@
 /*
- * Keeps GameController5.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController5.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter5 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController5.defs++;
+		GameController5.InstanceCount++;
 	}
 
 	void OnDestroy()
 	{
-		GameController5.defs--;
+		GameController5.InstanceCount--;
 	}
 }

@@ -1,5 +1,5 @@
 /*
- * Keeps GameController6.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController6.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter6 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController6.defs++;
+		GameController6.InstanceCount++;
 	}
 	
 	void OnDestroy()
 	{
-		GameController6.defs--;
+		GameController6.InstanceCount--;
 	}
 }

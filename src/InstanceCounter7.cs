@@ -1,5 +1,5 @@
 /*
- * Keeps GameController7.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController7.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter7 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController7.defs++;
+		GameController7.InstanceCount++;
 	}
 	
 	void OnDestroy()
 	{
-		GameController7.defs--;
+		GameController7.InstanceCount--;
 	}
 }

@@ -1,5 +1,5 @@
 /*
- * Keeps GameController8.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController8.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter8 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController8.defs++;
+		GameController8.InstanceCount++;
 	}
 	
 	void OnDestroy()
 	{
-		GameController8.defs--;
+		GameController8.InstanceCount--;
 	}
 }

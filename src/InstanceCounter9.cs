@@ -1,5 +1,5 @@
 /*
- * Keeps GameController9.defs as a live count: Start adds one, OnDestroy subtracts one.
+ * Keeps GameController9.InstanceCount as a live count: Start adds one, OnDestroy subtracts one.
  */
 using UnityEngine;
 
@@ -7,11 +7,11 @@ public class InstanceCounter9 : MonoBehaviour
 {
 	void Start()
 	{
-		GameController9.defs++;
+		GameController9.InstanceCount++;
 	}
 
 	void OnDestroy()
 	{
-		GameController9.defs--;
+		GameController9.InstanceCount--;
 	}
 }

@@ -23,10 +23,10 @@ public class PlayerScripts : MonoBehaviour {
 	void Update () {
 		if(CFInput.GetButton("FireLazer"))
 		{
-			MakeBox ();		
+			FireRocket ();		
 		}
 	}
-	void MakeBox ()
+	void FireRocket ()
 	{
 		if(readynow)
 		{

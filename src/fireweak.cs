@@ -13,11 +13,11 @@ public class fireweak : MonoBehaviour
 	{
 		if (col.gameObject.tag == "Ball")
 		{
-			StartCoroutine(amk());
+			StartCoroutine(HoldFire());
 		}
 	}
 
-	IEnumerator amk()
+	IEnumerator HoldFire()
 	{		
 		Firelazer.readynow = false;
 		hits++;

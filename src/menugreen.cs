@@ -24,7 +24,7 @@ public class menugreen : MonoBehaviour {
 			if (collider.Raycast (ray, out hit, 1000.0F))
 			{
 				renderer.material.color = Color.green;
-				StartCoroutine(Colorss());
+				StartCoroutine(ResetColor());
 			}
 			
 			
@@ -36,7 +36,7 @@ public class menugreen : MonoBehaviour {
 	/// <summary>
 	/// Sets the material back to white after a one-second wait.
 	/// </summary>
-	IEnumerator Colorss (){
+	IEnumerator ResetColor (){
 		
 		yield return new WaitForSeconds(1.0f);
 		renderer.material.color = Color.white;

@@ -63,7 +63,7 @@ public class LevelPlayTests : SceneTest
 		GameController2 controller = Make("GameController", "GameController").AddComponent<GameController2>().Fill();
 		Make("Shield").AddComponent<InstanceCounter2>();
 		Host.Run(9f);
-		Assert.Equal(1f, GameController2.defs);
+		Assert.Equal(1f, GameController2.InstanceCount);
 		Assert.True(controller.Star2.activeSelf);
 		Assert.Equal(2f, PlayerPrefs.GetFloat("Star2"));
 		Assert.True(GameController2.res);
@@ -72,7 +72,7 @@ public class LevelPlayTests : SceneTest
 		PlayerPrefs.SetFloat("Star3", 3f);
 		GameController3 better = Make("GameController", "GameController").AddComponent<GameController3>().Fill();
 		Host.Run(9f);
-		Assert.Equal(0f, GameController3.defs);
+		Assert.Equal(0f, GameController3.InstanceCount);
 		Assert.True(better.Star1.activeSelf);
 		Assert.Equal(3f, PlayerPrefs.GetFloat("Star3"));
 	}

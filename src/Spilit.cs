@@ -29,7 +29,7 @@ public class Spilit : MonoBehaviour
 		{
 			if (Random.value < 0.15f)
 			{
-				GameObject TILT = (GameObject)Instantiate(Prefabs[Random.Range(0, Prefabs.Length)], transform.position, Quaternion.identity);
+				Instantiate(Prefabs[Random.Range(0, Prefabs.Length)], transform.position, Quaternion.identity);
 
 			}
 			Instantiate(Ball1, new Vector3(transform.position.x, transform.position.y), Quaternion.identity);

@@ -53,7 +53,7 @@ public class timeuprestartfun : MonoBehaviour {
 			if (GameObject.FindGameObjectsWithTag ("Ball").Length <= 2 && IncreaseTime2)
 			{
 				Vector3 pos = new Vector3(Random.Range(-14, 14), 12, 0);
-	  			GameObject fre = (GameObject)Instantiate(SpawnPrefabs[Random.Range(0,15)], pos, Quaternion.identity);
+	  			Instantiate(SpawnPrefabs[Random.Range(0,15)], pos, Quaternion.identity);
 			}
 
 			if (Seconds > 99) {

@@ -100,7 +100,6 @@ public class GameController : MonoBehaviour {
 						{
 			
 			
-							float HighScore = PlayerPrefs.GetFloat("Player Scoree");
 			
 			
 							PlayerPrefs.SetFloat("Player Scoree", score);

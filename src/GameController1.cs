@@ -61,7 +61,6 @@ public static bool res = true;
 		StartCoroutine(Boom());
 		}
 			if(score > PlayerPrefs.GetFloat("Player Scoree")){
-		float dds = PlayerPrefs.GetFloat("Player Scoree");
 		PlayerPrefs.SetFloat("Player Scoree", score);
 		}
   }
@@ -127,7 +126,6 @@ public static bool res = true;
 		Stars();
 		
 		if(Star>PlayerPrefs.GetFloat("Star1")){
-		float dds = PlayerPrefs.GetFloat("Star1");
 		PlayerPrefs.SetFloat("Star1", Star);
 		}
 		

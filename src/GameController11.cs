@@ -70,7 +70,6 @@ void Update()
 		StartCoroutine(Boom());
     }
     if(score > PlayerPrefs.GetFloat("Player Scoree")){
-		float dds = PlayerPrefs.GetFloat("Player Scoree");
 		PlayerPrefs.SetFloat("Player Scoree", score);
 		}
   }
@@ -130,7 +129,6 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 		}
 		Stars();
 		if(Star>PlayerPrefs.GetFloat("Star11")){
-		float dds = PlayerPrefs.GetFloat("Star11");
 		PlayerPrefs.SetFloat("Star11", Star);
 		}
 		

@@ -70,7 +70,6 @@ void Update()
 		StartCoroutine(Boom());
     }
     if(score > PlayerPrefs.GetFloat("Player Scoree")){
-		float dds = PlayerPrefs.GetFloat("Player Scoree");
 		PlayerPrefs.SetFloat("Player Scoree", score);
 		}
   }
@@ -128,7 +127,6 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 		}
 		Stars();
 		if(Star>PlayerPrefs.GetFloat("Star13")){
-		float dds = PlayerPrefs.GetFloat("Star13");
 		PlayerPrefs.SetFloat("Star13", Star);
 		}
 		

@@ -72,7 +72,6 @@ void Update()
 		StartCoroutine(Boom());
     }
     if(score > PlayerPrefs.GetFloat("Player Scoree")){
-		float dds = PlayerPrefs.GetFloat("Player Scoree");
 		PlayerPrefs.SetFloat("Player Scoree", score);
 		}
   }
@@ -130,7 +129,6 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 		}
 		Stars();
 		if(Star>PlayerPrefs.GetFloat("Star14")){
-		float dds = PlayerPrefs.GetFloat("Star14");
 		PlayerPrefs.SetFloat("Star14", Star);
 		}
 		

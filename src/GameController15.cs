@@ -70,7 +70,6 @@ void Update()
 		StartCoroutine(Boom());
     }
     if(score > PlayerPrefs.GetFloat("Player Scoree")){
-		float dds = PlayerPrefs.GetFloat("Player Scoree");
 		PlayerPrefs.SetFloat("Player Scoree", score);
 		}
   }
@@ -128,7 +127,6 @@ bonusText.text = "Time Bonus : " + Mathf.Round(Seconds*1f)/1f*4f;
 		}
 		Stars();
 		if(Star>PlayerPrefs.GetFloat("Star15")){
-		float dds = PlayerPrefs.GetFloat("Star15");
 		PlayerPrefs.SetFloat("Star15", Star);
 		}
 		 

@@ -50,7 +50,6 @@ public class GameController23 : MonoBehaviour
         }
         if (score > PlayerPrefs.GetFloat("Player Scoree"))
         {
-            float scoree = PlayerPrefs.GetFloat("Player Scoree");
             PlayerPrefs.SetFloat("Player Scoree", score);
         }
     }

@@ -7,7 +7,6 @@ using UnityEngine;
 public class PepperScripts : MonoBehaviour {
 
 	void OnDestroy(){
-		GameObject Tacoobj = GameObject.Find ("TacoObject");
 		GameObject Firelazerr = GameObject.Find ("FireLazer");
 		PlayerScripts.readynow = true;
 		Firelazer.readynow = true;

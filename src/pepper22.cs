@@ -6,7 +6,6 @@ using UnityEngine;
 public class pepper22 : MonoBehaviour {
 	
 	void OnDestroy(){
-		GameObject Tacoobj = GameObject.Find ("TacoObject");
 		firelazers.readynow = true;
 	}
 }

@@ -7,10 +7,10 @@ using UnityEngine;
 public class PepperScripts : MonoBehaviour {
 
 	void OnDestroy(){
-		GameObject Firelazerr = GameObject.Find ("FireLazer");
+		GameObject fireLazer = GameObject.Find ("FireLazer");
 		PlayerScripts.readynow = true;
 		Firelazer.readynow = true;
-		Firelazerr.collider.enabled= true;
+		fireLazer.collider.enabled= true;
 				firelazers.readynow = true;
 	}
 }

@@ -10,8 +10,8 @@ public class gameovertext : MonoBehaviour {
 	
 	
 	void Update(){
-		float gameOvers= PlayerPrefs.GetFloat("FreeStage");
-		overText.text = "Score : " + gameOvers;
+		float lastScore= PlayerPrefs.GetFloat("FreeStage");
+		overText.text = "Score : " + lastScore;
 		
 		
 	}

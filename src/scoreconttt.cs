@@ -9,7 +9,7 @@ public class scoreconttt : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		float scoress= PlayerPrefs.GetFloat("FreeStagee");
-		practiceText.text = "Score : " + scoress;
+		float bestScore= PlayerPrefs.GetFloat("FreeStagee");
+		practiceText.text = "Score : " + bestScore;
 	}
 }

@@ -10,8 +10,8 @@ public class superhealth : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		float SHTextt= PlayerPrefs.GetFloat("SH");
-		SHText.text = "(" + SHTextt + ")";
+		float superHealth= PlayerPrefs.GetFloat("SH");
+		SHText.text = "(" + superHealth + ")";
 				
 
 		}

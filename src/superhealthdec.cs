@@ -6,7 +6,7 @@ using UnityEngine;
 public class superhealthdec : MonoBehaviour {
 
 void OnMouseUp () {
-		float SHText= PlayerPrefs.GetFloat("SH");
-				PlayerPrefs.SetFloat ("SH", SHText - 1);
+		float superHealth= PlayerPrefs.GetFloat("SH");
+				PlayerPrefs.SetFloat ("SH", superHealth - 1);
 	}
 }

@@ -8,8 +8,8 @@ public class superhealthup2 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		float SHText= PlayerPrefs.GetFloat("SH");
-		PlayerPrefs.SetFloat ("SH", SHText + 2);
+		float superHealth= PlayerPrefs.GetFloat("SH");
+		PlayerPrefs.SetFloat ("SH", superHealth + 2);
 	
 	}
 }

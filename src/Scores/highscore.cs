@@ -10,8 +10,8 @@ public class highscore : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		float scoress= PlayerPrefs.GetFloat("Player Scoree");
-		scoreText.text = "Score : " + scoress;
+		float bestScore= PlayerPrefs.GetFloat("Player Scoree");
+		scoreText.text = "Score : " + bestScore;
 	}
 	
 

@@ -23,8 +23,7 @@ public GameObject Plat;
 void Update (){	
 	
 	if (!(Plat.transform.position.y <= -1)) {
-	int b = -1;
-	Plat.transform.position = new Vector3( Plat.transform.position.x, b,  Plat.transform.position.z);
+	Plat.transform.position = new Vector3( Plat.transform.position.x, -1,  Plat.transform.position.z);
 	  }
 	
 	

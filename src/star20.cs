@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class star20 : MonoBehaviour
 {
-	private float Star1;
+	private float savedStars;
 	
 	public GameObject FirstStar;
 	public GameObject SecondStar;
@@ -14,21 +14,21 @@ public class star20 : MonoBehaviour
 	public virtual void Start () {}
 
 	public virtual void Update () {
-		Star1 = PlayerPrefs.GetFloat("Star20");
+		savedStars = PlayerPrefs.GetFloat("Star20");
 		
-		if(Star1 == 1) {
+		if(savedStars == 1) {
 			FirstStar.SetActive(true);
 			SecondStar.SetActive(false);
 			ThirdStar.SetActive(false);
 		}
 		
-		if(Star1 == 2) {
+		if(savedStars == 2) {
 			FirstStar.SetActive(false);
 			SecondStar.SetActive(true);
 			ThirdStar.SetActive(false);
 		}
 		
-		if(Star1 == 3) {
+		if(savedStars == 3) {
 			FirstStar.SetActive(false);
 			SecondStar.SetActive(false);
 			ThirdStar.SetActive(true);

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class star3 : MonoBehaviour
 {
-	private float Star3;
+	private float savedStars;
 	
 	public GameObject FirstStar;
 	public GameObject SecondStar;
@@ -14,21 +14,21 @@ public class star3 : MonoBehaviour
 	public virtual void Start () {}
 
 	public virtual void Update () {
-		Star3 = PlayerPrefs.GetFloat("Star3");
+		savedStars = PlayerPrefs.GetFloat("Star3");
 		
-		if(Star3 == 1) {
+		if(savedStars == 1) {
 			FirstStar.SetActive(true);
 			SecondStar.SetActive(false);
 			ThirdStar.SetActive(false);
 		}
 		
-		if(Star3 == 2) {
+		if(savedStars == 2) {
 			FirstStar.SetActive(false);
 			SecondStar.SetActive(true);
 			ThirdStar.SetActive(false);
 		}
 		
-		if(Star3 == 3) {
+		if(savedStars == 3) {
 			FirstStar.SetActive(false);
 			SecondStar.SetActive(false);
 			ThirdStar.SetActive(true);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class star6 : MonoBehaviour {
 	
-	private float Star1;
+	private float savedStars;
 	public GameObject OneStarObject;
 	public GameObject TwoStarObject;
 	public GameObject ThreeStarObject;
@@ -11,22 +11,22 @@ public class star6 : MonoBehaviour {
 	}
 	
 	void Update () {
-		Star1 = PlayerPrefs.GetFloat("Star6");
-		if (Star1 == 1)
+		savedStars = PlayerPrefs.GetFloat("Star6");
+		if (savedStars == 1)
 		{
 		OneStarObject.SetActive(true);
 		TwoStarObject.SetActive(false);
 		ThreeStarObject.SetActive(false);
 		}
 		
-		if (Star1 == 2)
+		if (savedStars == 2)
 		{
 		OneStarObject.SetActive(false);
 		TwoStarObject.SetActive(true);
 		ThreeStarObject.SetActive(false);
 		}
 		
-		if (Star1 == 3)
+		if (savedStars == 3)
 		{
 		OneStarObject.SetActive(false);
 		TwoStarObject.SetActive(false);
